@@ -1,0 +1,21 @@
+using System.Data;
+using PELVETRO.Common;
+using PELVETRO.Model.Manager;
+using PELVETRO.DAL.Manager;
+using PELVETRO.Common.Paging;
+
+
+namespace PELVETRO.BLL.Manager
+{
+    /// <summary>
+    /// Read-only list of types.
+    /// </summary>
+    public class MLTypeBL
+    {
+        public DataSet GetAllTypes()
+        {
+            return new MLTypeDA().GetAllTypes();
+        }
+
+    }
+}

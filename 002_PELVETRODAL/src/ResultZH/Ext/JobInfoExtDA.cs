@@ -1,0 +1,79 @@
+using System.Data;
+using DAL;
+using HFFramework.Data;
+
+namespace PELVETRO.DAL.ResultZH.Ext
+{
+    /// <summary>
+    /// JobInfoExtDA 的摘要说明
+    /// </summary>
+    public class JobInfoExtDA : JobInfoDA
+    {
+        /// <summary>
+        /// 获取招聘信息
+        /// </summary>
+        /// <param name="infotype"></param>
+        /// <param name="topnum"></param>
+        /// <returns></returns>
+        public DataSet GetJobInfoListByInfoType(string infotype, int topnum)
+        {
+            // Only approved rows (CHECKSTATE '1') of the given type are returned.
+            QueryParameterCollection col = new QueryParameterCollection();
+            col.Add("INFOTYPE", infotype, DbType.AnsiString);
+            string select = @"select SID,USERID,IINFOTYPE,TRUENAME,CARDNO,SEX,BIRTHDAY,HUKOU,";
+            select += @"HOUSE,ADDRESS,POSTCODE,PHONE,MOBILE,EMAIL,HOMEPAGE,PROFESSIONAL,SCHOOL,";
+            select += @"EDUCATION,FOREIGNL,FOREIGNLP,WORKAGE,WANTWORKIN,HOPESALARY,MONTHLYREQUEST,";
+            select += @"APPLYPOSITIONS,SPECIFICPOSITIONS,NATUREWORK,REGDATE,CHECKSTATE,HITS,";
+            select += @"COMMENTS from t_cgzh_jobinfo where CHECKSTATE='1' and iinfotype=@INFOTYPE ";
+            // A topnum of 0 or below means no row limit.
+            if (topnum > 0)
+            {
+                col.Add("TOPNUM", topnum, DbType.VarNumeric);
+                // rownum is applied before ORDER BY, so with a limit Oracle picks any topnum
+                // matching rows and only then sorts them, not the newest topnum.
+                select += " and rownum<=@TOPNUM";
+            }
+            select += " ORDER BY REGDATE DESC ";
+            return dal.ExecuteDataset(select, col);
+        }
+
+        /// <summary>
+        /// 获取招聘信息
+        /// </summary>
+        /// <param name="topnum"></param>
+        /// <returns></returns>
+        public DataSet GetJobInfoListByComments(int topnum)
+        {
+            QueryParameterCollection col = new QueryParameterCollection();
+            string select = @"select SID,USERID,IINFOTYPE,TRUENAME,CARDNO,SEX,BIRTHDAY,HUKOU,";
+            select += @"HOUSE,ADDRESS,POSTCODE,PHONE,MOBILE,EMAIL,HOMEPAGE,PROFESSIONAL,SCHOOL,";
+            select += @"EDUCATION,FOREIGNL,FOREIGNLP,WORKAGE,WANTWORKIN,HOPESALARY,MONTHLYREQUEST,";
+            select += @"APPLYPOSITIONS,SPECIFICPOSITIONS,NATUREWORK,REGDATE,CHECKSTATE,HITS,";
+            // COMMENTS=1 marks a recommended listing; like the query above it also requires
+            // CHECKSTATE '1'.
+            select += @"COMMENTS from t_cgzh_jobinfo where CHECKSTATE='1' and COMMENTS=1 ";
+            if (topnum > 0)
+            {
+                col.Add("TOPNUM", topnum, DbType.VarNumeric);
+                // As above, the rownum limit is taken before sorting by REGDATE.
+                select += " and rownum<=@TOPNUM";
+            }
+            select += " ORDER BY REGDATE DESC ";
+            return dal.ExecuteDataset(select, col);
+        }
+        /// <summary>
+        /// 更新点击数
+        /// </summary>
+        /// <param name="Sid"></param>
+        /// <returns></returns>
+        public int UpdateHIts(decimal Sid)
+        {
+            QueryParameterCollection col = new QueryParameterCollection();
+            col.Add("SID", Sid, DbType.VarNumeric);
+            // Incrementing in SQL lets concurrent clicks each count without reading the value
+            // first; returns 0 when the SID is missing.
+            string tsql = "update t_cgzh_jobinfo set hits=hits+1 where SID=@SID";
+            return dal.ExecuteNonQuery(tsql, col);
+        }
+    }
+}
