@@ -3,7 +3,6 @@ using System.Data;
 using PELVETRO.Model.Content;
 using PELVETRO.DAL.Content;
 using PELVETRO.DAL.Content.Ext;
-using PELVETRO.Common.Cache;
 using PELVETRO.Common;
 
 namespace PELVETRO.BLL.Content

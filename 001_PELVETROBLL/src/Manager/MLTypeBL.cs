@@ -2,7 +2,6 @@ using System.Data;
 using PELVETRO.Common;
 using PELVETRO.Model.Manager;
 using PELVETRO.DAL.Manager;
-using PELVETRO.Common.Paging;
 
 
 namespace PELVETRO.BLL.Manager

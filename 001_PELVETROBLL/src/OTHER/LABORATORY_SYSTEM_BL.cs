@@ -62,8 +62,7 @@ namespace PELVETRO.BLL.OTHER
         public DataSet get_all_manager()
         {
             LABORATORY_SYSTEM_DA mydal = new LABORATORY_SYSTEM_DA();
-            // Reads the all_manager member of the data object, not a method call.
-            return (mydal.all_manager);
+            return (mydal.get_all_manager());
         }
     }
 }

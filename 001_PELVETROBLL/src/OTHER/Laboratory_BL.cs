@@ -74,8 +74,7 @@ namespace PELVETRO.BLL.OTHER
 			public DataSet get_all_manager()
 		{
 			Laboratory_DA da = new Laboratory_DA();
-			// Reads a property of a newly created data-access object, so each call fetches anew.
-			return da.all_manager;
+			return da.get_all_manager();
 		}
 		#endregion
 	}

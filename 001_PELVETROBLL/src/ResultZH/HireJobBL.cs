@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Web;
 using PELVETRO.Common;
-using PELVETRO.Common.Const;
 using PELVETRO.Model.ResultZH;
 using PELVETRO.DAL.ResultZH;
 using PELVETRO.DAL.ResultZH.Ext;

@@ -56,13 +56,11 @@ namespace PELVETRO.BLL.Science
             return ret;
         }
         /// <summary>
-        /// Reads n from a newly made data object, so it shows nothing set by calls made through
-        /// other instances.
+        /// The id that the last ADDSCIENCEDATA drew, kept by datainfo_dal for every instance.
         /// </summary>
         public int get_n()
         {
-            datainfo_dal pr = new datainfo_dal();
-            return pr.n;
+            return datainfo_dal.n;
         }
         /// <summary>
         /// Looks up a row by name, usually to spot a duplicate before adding one.

@@ -1,9 +1,8 @@
 using System;
 using System.Data;
 using System.Text.RegularExpressions;
-using Common.Common;
 using PELVETRO.Model.Manager; 
-using GarnoTia.Data;
+using HFFramework.Data;
 using DAL;
 namespace PELVETRO.DAL.Manager
 {
@@ -24,7 +23,7 @@ namespace PELVETRO.DAL.Manager
 
 		public int  Add(MLService _param)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("NAME",_param.NAME ,DbType.AnsiString );
 			Parameters.Add("PSID",_param.PSID ,DbType.VarNumeric );
 			Parameters.Add("PublishDate",_param.PublishDate ,DbType.DateTime );
@@ -48,7 +47,7 @@ namespace PELVETRO.DAL.Manager
 	
 		public int Update(MLService _param)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("SID",_param.SID ,DbType.VarNumeric );
 			Parameters.Add("NAME",_param.NAME ,DbType.AnsiString );
 			Parameters.Add("PSID",_param.PSID ,DbType.VarNumeric );
@@ -73,7 +72,7 @@ namespace PELVETRO.DAL.Manager
 
 		public int Delete(decimal sid)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("sid",sid ,DbType.Decimal );
 			return  dal.ExecuteNonQuery(DELETE_TMlService, Parameters);
 		}

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using GarnoTia.Data;
+using HFFramework.Data;
 using  PELVETRO.Model.Manager; 
 using DAL;
 
@@ -100,7 +100,7 @@ namespace PELVETRO.DAL.Manager
 		/// </summary>
 		public int  Add(Userinfo userinfo)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("userid",userinfo.USERID,DbType.String);
 			Parameters.Add("passwd",userinfo.PASSWD,DbType.String);
 			Parameters.Add("username",userinfo.USERNAME,DbType.String );
@@ -114,7 +114,7 @@ namespace PELVETRO.DAL.Manager
 		/// <returns>返回用户信息</returns>
 		public DataRow GetUserinfoBySID(int sid)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("sid",sid,DbType.Int32);
 			DataSet ds = dal.ExecuteDataset(GET_USERINFO,Parameters);
 			if( ds != null && ds.Tables.Count >= 1 && ds.Tables[0].Rows.Count >= 1 )
@@ -130,7 +130,7 @@ namespace PELVETRO.DAL.Manager
 		/// <returns>返回用户信息</returns>
 		public DataRow GetUserinfoByUserID(string userid)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("userid",userid,DbType.AnsiString);
 			DataSet ds = dal.ExecuteDataset(GET_USERINFOBYUSERID,Parameters);
 			if( ds != null && ds.Tables.Count >= 1 && ds.Tables[0].Rows.Count >= 1 )
@@ -146,7 +146,7 @@ namespace PELVETRO.DAL.Manager
 		/// <returns>返回用户信息</returns>
 		public DataSet GetUserDetailByID(string userid)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("userid",userid,DbType.String);
 			return dal.ExecuteDataset(GET_USER_DETAIL,Parameters);
 		}
@@ -158,7 +158,7 @@ namespace PELVETRO.DAL.Manager
 		/// <returns>角色列表</returns>
 		public DataSet GetUserRoleByUserSID(int user_sid)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("sid",user_sid,DbType.Int32 );
 			return dal.ExecuteDataset(GET_USER_ROLE,Parameters );
 		}
@@ -170,7 +170,7 @@ namespace PELVETRO.DAL.Manager
 		/// <returns>角色列表</returns>
 		public DataSet GetNotUserRoleByUserSID(int user_sid)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("sid",user_sid,DbType.Int32 );
 			return dal.ExecuteDataset(GET_NOT_USER_ROLE,Parameters );
 		}
@@ -273,7 +273,7 @@ namespace PELVETRO.DAL.Manager
 		/// <returns></returns>
 		public DataSet GetUserByUseridAndPasswd(string userid,string passwd)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("userid",userid,DbType.String );
 			Parameters.Add("passwd",passwd,DbType.String);
 
@@ -282,7 +282,7 @@ namespace PELVETRO.DAL.Manager
 
 		public DataSet GetUserByOrgSid(decimal orgsid)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("orgsid",orgsid,DbType.Decimal );
 			return dal.ExecuteDataset(GET_USER_BY_ORG,Parameters);
 		}
@@ -297,7 +297,7 @@ namespace PELVETRO.DAL.Manager
 		/// <returns>影响的行数</returns>
 		public int  UpdateUserManagerSkin(decimal user_sid,string skin)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("theme",skin,DbType.String );
 			Parameters.Add("sid",user_sid,DbType.Decimal );
 			return dal.ExecuteNonQuery(UPDATE_USER_MANAGER_SKIN,Parameters);

@@ -7,7 +7,6 @@ using PELVETRO.Model.OTHER;
 using DAL;
 
 using HFFramework.Data;
-using HFFramework.Core;
 
 namespace PELVETRO.DAL.OTHER
 {

@@ -1,4 +1,3 @@
-using HFFramework.Common;
 using System.Data;
 using HFFramework.Data;
 

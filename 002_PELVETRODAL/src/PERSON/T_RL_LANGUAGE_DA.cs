@@ -7,7 +7,6 @@ using PELVETRO.Model.PERSON;
 using DAL;
 
 using HFFramework.Data;
-using HFFramework.Core;
 using PELVETRO.Model.Result;
 namespace PELVETRO.DAL.PERSON
 {

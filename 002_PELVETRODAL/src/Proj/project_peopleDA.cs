@@ -1,8 +1,7 @@
 using System;
 using System.Data; 
-using Common.Common;
 using PELVETRO.Model.Proj;
-using GarnoTia.Data;
+using HFFramework.Data;
 using DAL;
 namespace PELVETRO.DAL.proj
 {
@@ -22,7 +21,7 @@ namespace PELVETRO.DAL.proj
 		/// </summary>
 		public int  Add(Project_people _param)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			int people_id=getxmpeople_id();
 			Parameters.Add("USERID",people_id ,DbType.VarNumeric );
 			Parameters.Add("ProjectId",_param.PROJECT_ID ,DbType.VarNumeric );
@@ -42,7 +41,7 @@ namespace PELVETRO.DAL.proj
 		/// </summary>
 		public int Update(Project_people _param)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("USERID",_param.USERID ,DbType.VarNumeric );
 			Parameters.Add("ProjectId",_param.PROJECT_ID ,DbType.VarNumeric );
 			Parameters.Add("NAME",_param.NAME ,DbType.AnsiString );
@@ -60,13 +59,13 @@ namespace PELVETRO.DAL.proj
 		/// </summary>
 		public int Delete(int USERID)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("USERID",USERID ,DbType.Decimal);
 			return  dal.ExecuteNonQuery(DELETE_TXmResearcher, Parameters);
 		}
 		public int Deletepeo(int projectid)
 		{
-			GarnoTia.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
+			HFFramework.Data.QueryParameterCollection Parameters = new QueryParameterCollection();
 			Parameters.Add("projectid",projectid ,DbType.Decimal);
 			return  dal.ExecuteNonQuery(DELETE_TXmResearcher1, Parameters);
 		}

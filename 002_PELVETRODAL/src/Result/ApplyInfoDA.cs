@@ -7,7 +7,6 @@ using PELVETRO.Model.Result;
 using PELVETRO.Common;
 using DAL;
 using HFFramework.Data;
-using HFFramework.Core;
 
 namespace PELVETRO.DAL.Result
 {

@@ -3,7 +3,6 @@ using System.Data;
 using PELVETRO.Model;
 using PELVETRO.Model.Result;
 using HFFramework.Data;
-using PELVETRO.DAL.Tool;
 using PELVETRO.Common;
 using DAL;
 

@@ -1,5 +1,4 @@
 using System;
-using HFFramework.Common;
 using System.Data;
 using HFFramework.Data;
 using PELVETRO.Model.Science;

@@ -39,7 +39,7 @@ namespace PELVETRO.DAL.Science
         #endregion
         #region 验证数据是否重复
         // backid
-        private static int n;
+        public static int n;
 
         /// <summary>
         /// Counts projects with exactly this name, so a result of 0 means the name is not taken.

@@ -1,6 +1,5 @@
 using System;
-using GarnoTia.Data;
-using Common.Common;
+using HFFramework.Data;
 using PELVETRO.Model.Content;
 using PELVETRO.DAL.Content;
 
@@ -20,11 +19,11 @@ namespace PELVETRO.DAL.Content.Ext
 		{
 			if(SID>0)
 			{
-				GarnoTia.Data.QueryParameterCollection Parameters1 = new GarnoTia.Data.QueryParameterCollection();
+				HFFramework.Data.QueryParameterCollection Parameters1 = new HFFramework.Data.QueryParameterCollection();
 				Parameters1.Add("SID",SID,System.Data.DbType.VarNumeric );
 				string strSql1 = "update T_CMS_SITE_INFO set SITE_TOTAL_HITS=SITE_TOTAL_HITS+1,SITE_TODAY_HITS=SITE_TODAY_HITS+1 where SID=@SID";
 
-				GarnoTia.Data.DataAccess _dataAccess=dal;
+				HFFramework.Data.DataAccess _dataAccess=dal;
 				_dataAccess.ExecuteNonQuery(strSql1, Parameters1 );
 
 				SiteInfoDA _siteInfoDA=new SiteInfoDA();
@@ -33,11 +32,11 @@ namespace PELVETRO.DAL.Content.Ext
 				{
 					if(_siteInfo.SiteHitsDate<DateTime.Today)
 					{
-						GarnoTia.Data.QueryParameterCollection Parameters2 = new GarnoTia.Data.QueryParameterCollection();
+						HFFramework.Data.QueryParameterCollection Parameters2 = new HFFramework.Data.QueryParameterCollection();
 						Parameters2.Add("SID",SID,System.Data.DbType.VarNumeric );
 						Parameters2.Add("SiteHitsDate",DateTime.Now,System.Data.DbType.DateTime);
 						string strSql2="update T_CMS_SITE_INFO set SITE_YESTERDAY_HITS=SITE_TODAY_HITS,SITE_TODAY_HITS=1,SITE_HITS_DATE=@SiteHitsDate where SID=@SID";
-						GarnoTia.Data.DataAccess _dataAccess2=dal;
+						HFFramework.Data.DataAccess _dataAccess2=dal;
 						_dataAccess2.ExecuteNonQuery(strSql2, Parameters2 );
 					}
 					return _siteInfo.SiteTotalHits.ToString();

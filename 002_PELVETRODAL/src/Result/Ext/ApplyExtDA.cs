@@ -5,7 +5,6 @@ using HFFramework.Data;
 using DAL;
 using PELVETRO.Model.Result;
 using PELVETRO.Common;
-using PELVETRO.Model.Result.Ext;
 
 namespace PELVETRO.DAL.Result.Ext
 {

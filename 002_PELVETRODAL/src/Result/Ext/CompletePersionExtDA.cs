@@ -1,7 +1,6 @@
 using System.Data;
 using PELVETRO.Model;
 using HFFramework.Data;
-using PELVETRO.DAL.Tool;
 using PELVETRO.Common;
 
 namespace PELVETRO.DAL.Result.Ext

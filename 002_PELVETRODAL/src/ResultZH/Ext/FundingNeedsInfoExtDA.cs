@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using PELVETRO.Common;
 using HFFramework.Data;
-using PELVETRO.Model.ResultZH.Ext;
 using PELVETRO.Model.ResultZH;
 
 namespace PELVETRO.DAL.ResultZH.Ext
