@@ -125,7 +125,7 @@ namespace HFFramework.Data
             MySqlConnection connection = _transConnection ?? Open();
             try
             {
-                using (MySqlCommand command = new MySqlCommand(sql, connection, _transaction))
+                using (MySqlCommand command = new MySqlCommand(OracleSql.Translate(sql), connection, _transaction))
                 {
                     if (parameters != null)
                         foreach (QueryParameter p in parameters)
