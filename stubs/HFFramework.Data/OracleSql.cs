@@ -1,12 +1,13 @@
 // Part of the stand-in for HFFramework.Data. The given SQL is written for Oracle, and MariaDB's
-// Oracle mode does not take three of its forms, so before a statement runs they are turned into
+// Oracle mode does not take some of its forms, so before a statement runs they are turned into
 // MariaDB's own:
 //   select L from T [a] [where W] start with C connect by prior X = Y [order by O]
 //       -> select L from (with recursive t as (select * from T a where C union
 //          select a.* from T a join t on a.Y = t.X) select * from t) a [where W] [order by O]
 //   from A a, B b where a.x = b.y(+) and ...   -> from A a left join B b on a.x = b.y where ...
 //   contains(col, @kw) > 0 (Oracle Text)       -> col like concat('%', @kw, '%')
-//   row_number, right used as names (MariaDB reserves them) -> "row_number", "right"
+//   to_number(x)                               -> (0 + x)
+//   names that MariaDB reserves (row_number, right, use, require, limit) -> "right", quoted
 // Each form is handled as a whole statement or inside a subquery. A statement that holds one of
 // these forms in a shape not shown here is left as it is, and the database reports it.
 using System;
@@ -36,13 +37,15 @@ namespace HFFramework.Data
             + @"(?<tail>\s+(?:group\s+by|order\s+by|having)\b.*)?\s*$", Opt);
         private static readonly Regex FromItem = new Regex(@"^\s*(?<src>.+?)(?:\s+(?<alias>\w+))?\s*$", Opt);
         private static readonly Regex OptionalColumn = new Regex(@"(?:(?<q>\w+)\.)?\w+\s*\(\+\)", Opt);
+        private static readonly Regex ToNumber = new Regex(@"\bto_number\s*\(", Opt);
         private static readonly Regex Reserved = new Regex(
-            @"(?<![.@""\w])(row_number|right)\b(?!\s*\(|\s+(?:outer\s+)?join\b)", Opt);
+            @"(?<![.@""\w])(row_number|right|use|require|limit)\b(?!\s*\(|\s+(?:outer\s+)?join\b)", Opt);
         private static readonly Regex And = new Regex(@"\s+and\s+", Opt);
 
         public static string Translate(string sql)
         {
             sql = Contains.Replace(sql, "$1 like concat('%', $2, '%')");
+            sql = ToNumber.Replace(sql, "(0 + ");
             foreach (Match r in Reserved.Matches(Mask(sql)).Cast<Match>().Reverse())
                 sql = sql.Substring(0, r.Index) + "\"" + r.Value + "\"" + sql.Substring(r.Index + r.Length);
             int trees = 0;
