@@ -7,6 +7,7 @@ using HFFramework.Data;
 using PELVETRO.BLL.Science;
 using PELVETRO.BLL.TeckBasic;
 using PELVETRO.BLL.web.Search;
+using PELVETRO.DAL.TeckBasic;
 using PELVETRO.Model.Science;
 using PELVETRO.Model.TeckBasic;
 using Xunit;
@@ -82,6 +83,7 @@ namespace PELVETRO.Tests
             Assert.Equal(name + "b", bl.GETSCIENCEDATA(second)["PROJECT_NAME"]);
             Assert.Equal("1", bl.checkname(name)[0].ToString());
             Assert.Null(bl.GETSCIENCEDATA(-1));
+            Assert.Single(Rows(bl.GETALLSCIENCEDATA(), "PROJECT_ID", second));
 
             datainfo_mod edit = new datainfo_mod { PROJECT_ID = second, PROJECT_NAME = name + "c", PROJECT_DATE = DateTime.Today, PROJECT_UPDATE = DateTime.Today };
             Assert.Equal(1, bl.UPDATESCIENCEDATA(edit));
@@ -200,6 +202,12 @@ namespace PELVETRO.Tests
             Assert.Equal(2, found.Tables[0].Rows.Count);
             Assert.Equal(sub.userid, Rows(found, "SID", alone.SID).Single()["ORG_NAME"]);
             Assert.Null(Bl.SearchMyOrgEquipment(top.org, "no_such_column", name));
+            Assert.Equal(2, Rows(new EquipmentDA().GetMyOrgEquipment(top.org.ToString()), "PUBLISH_MAN_ID", sub.userid).Length);
+
+            DataRow share = Rows(mine, "SID", shared.SID).Single();
+            EquipmentShared edit = new EquipmentShared { SID = Convert.ToDecimal(share["SHARED_SID"]), EquSid = shared.SID, StartDate = DateTime.Today, EndDate = DateTime.Today, ShareLevel = 3 };
+            Assert.Equal(1, new EquipmentSharedDA().Update(edit));
+            Assert.Equal("3", Rows(Bl.GetMyEquipment(sub.userid), "SID", shared.SID).Single()["SHARE_LEVEL"].ToString());
 
             Assert.Equal(1, Bl.DeleteSharedEquipment((int)shared.SID));
             Assert.Equal(DBNull.Value, Rows(Bl.GetMyEquipment(sub.userid), "SID", shared.SID).Single()["SHARED_SID"]);
@@ -227,6 +235,7 @@ namespace PELVETRO.Tests
             Assert.Equal("2", Rows(Bl.GetAllShareEuipmentOrg(), "UNIT_BELONG_TO", unit.org).Single()["CNT"].ToString());
             Assert.Equal("2", Rows(Bl.GetEquTypes(), "CODE", type).Single()["CNT"].ToString());
             Assert.Equal(2, new SearchFrom6DBBL().SearchEquipment(name.ToUpper()).Tables[0].Rows.Count);
+            Assert.Single(Rows(new SearchFrom6DBBL().GetHasPictureEQU(), "EQU_NAME", name + "a"));
             Assert.True(Bl.GetTopShareEuipment(1).Tables[0].Rows.Count == 1);
             Assert.True(Bl.GetNewShareEuipment(2).Tables[0].Rows.Count == 2);
             Assert.True(Bl.GetAllSharedCount(1).Tables[0].Rows.Count == 1);
@@ -248,6 +257,9 @@ namespace PELVETRO.Tests
             Assert.Equal("未处理", sub.FLAG);
             Assert.Equal(1, Bl.UpdateSubscribeFlag(sid, "已处理"));
             Assert.Equal("已处理", Bl.GetSubscribe(sid).FLAG);
+            sub.USE = "changed";
+            Assert.Equal(1, new EquSubscribeDA().Update(sub));
+            Assert.Equal("changed", Bl.GetSubscribe(sid).USE);
             Assert.Equal(1, Bl.DelSubscribe(sid));
             Assert.Null(Bl.GetSubscribe(sid));
 
@@ -270,6 +282,11 @@ namespace PELVETRO.Tests
             Assert.Single(Rows(Bl.GetAllEquExpert(), "SID", a.user));
             Assert.Empty(Rows(Bl.GetAllEquExpertApproved(), "SID", a.user));
             Assert.Equal(b.userid, Rows(Bl.GetAllEquExpertApproved(), "SID", b.user).Single()["USERNAME"]);
+            EquExpertDA da = new EquExpertDA();
+            Assert.Equal(1, da.Update(new EquExpert { SID = a.user, CONGSHIZHUANYE = "lasers", SHENQINGRIQI = DateTime.Today, PIZHUNRIQI = DateTime.Today, PIZHUNBIAOZHI = "已批准" }));
+            Assert.Equal("lasers", Rows(Bl.GetAllEquExpertApproved(), "SID", a.user).Single()["CONGSHIZHUANYE"]);
+            Assert.Equal(1, da.Delete((int)a.user));
+            Assert.Empty(Rows(Bl.GetAllEquExpert(), "SID", a.user));
         }
     }
 }
