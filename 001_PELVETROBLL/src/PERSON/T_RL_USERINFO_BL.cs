@@ -25,8 +25,7 @@ namespace PELVETRO.BLL.PERSON
         public int Update(T_RL_USERINFO _param)
         {
             T_RL_USERINFO_DA mydal = new T_RL_USERINFO_DA();
-            // This calls the data layer's Add with the given record.
-            return (mydal.Add(_param));
+            return (mydal.Update(_param));
         }
 
         /// <summary>
