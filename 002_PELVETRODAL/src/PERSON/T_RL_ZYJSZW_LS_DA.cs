@@ -100,9 +100,9 @@ namespace PELVETRO.DAL.PERSON
 		public DataSet GETALLTRlZyjszw(string SID)
 		{
 			QueryParameterCollection parameters = new QueryParameterCollection();
-			// A null argument is treated as an empty list. Each entry is trimmed and bound on its
-			// own.
-			string[] ids = (SID == null) ? new string[0] : SID.Split(',');
+			// A null argument is treated as one blank entry, which matches no row. Each entry is
+			// trimmed and bound on its own.
+			string[] ids = (SID ?? "").Split(',');
 			System.Text.StringBuilder names = new System.Text.StringBuilder();
 			for (int i = 0; i < ids.Length; i++)
 			{
