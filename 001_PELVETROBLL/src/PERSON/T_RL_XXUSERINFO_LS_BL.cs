@@ -26,10 +26,10 @@ namespace PELVETRO.BLL.PERSON
         }
 
 
-        public DataSet GETALLTRlXxuserinfo()
+        public DataSet GETALLTRlXxuserinfo(int orgsid)
         {
             T_RL_XXUSERINFO_LS_DA dal = new T_RL_XXUSERINFO_LS_DA();
-            return dal.GETALLTRlXxuserinfo();
+            return dal.GETALLTRlXxuserinfo(orgsid);
         }
 
         public DataSet GETTRlXxuserinfo(string USERNAME, string WORKUNIT)

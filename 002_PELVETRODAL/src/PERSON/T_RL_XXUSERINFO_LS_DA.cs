@@ -121,9 +121,11 @@ namespace PELVETRO.DAL.PERSON
         /// 获取全部T_RL_XXUSERINFO信息
         /// </summary>
         /// <returns></returns>
-        public DataSet GETALLTRlXxuserinfo()
+        public DataSet GETALLTRlXxuserinfo(int orgsid)
         {
-            DataSet _dataset = dal.ExecuteDataset(GET_ALL_TRlXxuserinfo);
+            QueryParameterCollection _paramsall = new QueryParameterCollection();
+            _paramsall.Add("orgsid", orgsid, DbType.Decimal);
+            DataSet _dataset = dal.ExecuteDataset(GET_ALL_TRlXxuserinfo, _paramsall);
             return _dataset;
         }
 
