@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using PELVETRO.BLL.PERSON;
 using PELVETRO.DAL.PERSON;
+using HFFramework.Data;
 using PELVETRO.Model.PERSON;
 using Xunit;
 
@@ -22,6 +23,28 @@ namespace PELVETRO.Tests
         static int NewSid() { return new T_RL_XXUSERINFO_BL().Add(Person(Tag())); }
 
         static DataRow[] Rows(DataSet ds) { return ds.Tables[0].Rows.Cast<DataRow>().ToArray(); }
+
+        static int Sql(string sql, params object[] values)
+        {
+            QueryParameterCollection ps = new QueryParameterCollection();
+            for (int i = 0; i < values.Length; i++)
+                ps.Add("p" + i, values[i], DbType.Object);
+            return Convert.ToInt32(new global::DAL.DABase().dal.ExecuteScalar(sql, ps));
+        }
+
+        /// <summary>An organisation under <paramref name="parent"/> (none: 0), with one user in it
+        /// when <paramref name="withUser"/>; gives the organisation's SID and the user's.</summary>
+        static int[] Org(int parent, bool withUser)
+        {
+            int org = Sql("select SEQ_T_SYS_ORG.nextval from dual");
+            Sql("insert into T_SYS_ORG (ORG_SID, ORG_PSID, ORG_NAME) values (@p0, @p1, @p2)", org, parent, Tag());
+            if (!withUser)
+                return new[] { org, 0 };
+            int user = Sql("select SEQ_T_SYS_USERINFO.nextval from dual");
+            Sql("insert into T_SYS_USERINFO (SID, USERID, USERNAME) values (@p0, @p1, @p1)", user, Tag());
+            Sql("insert into T_SYS_USERDETAIL (SID, USERNAME, ORG_SID) values (@p0, 'u', @p1)", user, org);
+            return new[] { org, user };
+        }
 
         [Fact]
         public void BasicInfoAddGetUpdateDelete()
@@ -49,6 +72,44 @@ namespace PELVETRO.Tests
             Assert.Null(bl.GETTRlXxuserinfo(sid));
             Assert.Equal(0, bl.Delete(sid));
             bl.Delete(other);
+        }
+
+        [Fact]
+        public void BasicInfoListsByOrganisationTree()
+        {
+            int[] root = Org(0, false), child = Org(root[0], true), grandchild = Org(child[0], true), other = Org(0, true);
+            T_RL_XXUSERINFO_BL bl = new T_RL_XXUSERINFO_BL();
+            string name = Tag();
+            Func<int, string, int> add = (org, suffix) => { T_RL_XXUSERINFO p = Person(name + suffix); p.OrgId = org; return bl.Add(p); };
+            int a = add(child[0], "a"), b = add(grandchild[0], "b"), c = add(root[0], "c"), d = add(other[0], "d");
+
+            decimal[] all = Rows(bl.GETALLTRlXxuserinfo(root[0])).Select(r => (decimal)r["SID"]).ToArray();
+            Assert.Contains(a, all);
+            Assert.Contains(b, all);
+            Assert.DoesNotContain(c, all);   // the root has no user of its own
+            Assert.DoesNotContain(d, all);
+            Assert.Equal(new decimal[] { b }, Rows(bl.GETALLTRlXxuserinfo(grandchild[0])).Select(r => (decimal)r["SID"]));
+
+            Assert.Equal(new decimal[] { b }, Rows(bl.GETALL(root[0], name + "b")).Select(r => (decimal)r["SID"]));
+            Assert.Equal(2, Rows(bl.GETALL(root[0], name)).Length);
+            Assert.Empty(Rows(bl.GETALL(-1, name)));
+        }
+
+        [Fact]
+        public void TemporaryCopyListsByOrganisationTree()
+        {
+            int[] root = Org(0, true), child = Org(root[0], true), other = Org(0, true);
+            T_RL_XXUSERINFO_LS_BL bl = new T_RL_XXUSERINFO_LS_BL();
+            int inChild = NewSid(), inOther = NewSid(), byOutsider = NewSid();
+            bl.Add(new T_RL_XXUSERINFO_LS { SID = inChild, OrgId = child[0], USERNAME = Tag(), RECORD_ID = child[1] });
+            bl.Add(new T_RL_XXUSERINFO_LS { SID = inOther, OrgId = other[0], USERNAME = Tag(), RECORD_ID = other[1] });
+            bl.Add(new T_RL_XXUSERINFO_LS { SID = byOutsider, OrgId = child[0], USERNAME = Tag(), RECORD_ID = -1 });
+
+            decimal[] listed = Rows(bl.GETALLTRlXxuserinfo(root[0])).Select(r => (decimal)r["SID"]).ToArray();
+            Assert.Contains(inChild, listed);
+            Assert.DoesNotContain(inOther, listed);
+            Assert.DoesNotContain(byOutsider, listed);
+            Assert.Contains(inOther, Rows(bl.GETALLTRlXxuserinfo(other[0])).Select(r => (decimal)r["SID"]));
         }
 
         [Fact]
