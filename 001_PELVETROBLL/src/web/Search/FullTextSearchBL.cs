@@ -27,13 +27,13 @@ namespace PELVETRO.BLL.web.Search
             // example because no index exists yet, a new one is created.
             try
             {
-                iw = new IndexWriter(direc, new Lucene.Net.Analysis.PanGu.PanGuAnalyzer(), false, Lucene.Net.Index.IndexWriter.MaxFieldLength.LIMITED);
+                iw = new IndexWriter(direc, new IndexWriterConfig(Lucene.Net.Util.LuceneVersion.LUCENE_48, new Lucene.Net.Analysis.PanGu.PanGuAnalyzer()) { OpenMode = OpenMode.APPEND });
             }
             catch (Exception)
             {
                 // create = true starts a fresh index; any unreadable index that was already in the
                 // folder is replaced.
-                iw = new IndexWriter(direc, new Lucene.Net.Analysis.PanGu.PanGuAnalyzer(), true, Lucene.Net.Index.IndexWriter.MaxFieldLength.LIMITED);
+                iw = new IndexWriter(direc, new IndexWriterConfig(Lucene.Net.Util.LuceneVersion.LUCENE_48, new Lucene.Net.Analysis.PanGu.PanGuAnalyzer()) { OpenMode = OpenMode.CREATE });
             }           
 
             DAL.web.Search.FullTextSearchDA searchDA = new DAL.web.Search.FullTextSearchDA();
@@ -91,10 +91,10 @@ namespace PELVETRO.BLL.web.Search
            
             // Merges segments before committing, which makes searches faster but can be slow on a
             // large index.
-            iw.Optimize();
+            iw.ForceMerge(1);
             iw.Commit();
             // Closing releases the index write lock; a writer left open blocks later runs.
-            iw.Close();
+            iw.Dispose();
         }
 
         #endregion
