@@ -202,5 +202,192 @@ namespace PELVETRO.Tests
             Assert.NotNull(bl.GetApply(keep.SID));
             Assert.Single(cbl.GetCompletePersionBySID(keep.SID).Tables[0].Rows);
         }
+
+        [Fact]
+        public void ApplyInfoAndThingAndBuilderKeyedByResult()
+        {
+            Apply a = ResultData.AddApply(ResultData.Unique("部")), b = ResultData.AddApply(ResultData.Unique("件"));
+            ApplyInfoBL ibl = new ApplyInfoBL();
+            Assert.True(ibl.GetPK() > 0);
+            Assert.Equal(1, ibl.Add(new ApplyInfo { SID = a.SID, ResultAwards = "一等奖", ResultContent = new string('长', 5000) }));
+            Assert.Equal(1, ibl.Add(new ApplyInfo { SID = b.SID, ResultAwards = "二等奖" }));
+            ApplyInfo info = ibl.GetApplyInfo(a.SID);
+            Assert.Equal(5000, info.ResultContent.ToString().Length);
+            info.NoticeContent = "通报";
+            Assert.Equal(1, ibl.UpdateApplyInfo(info));
+            Assert.Equal("通报", ibl.GetApplyInfo(a.SID).NoticeContent);
+            Assert.Equal("二等奖", ibl.GetApplyInfo(b.SID).ResultAwards);
+            Assert.Contains(b.SID, ResultData.Col(ApplyInfoBL.GetAllApplyInfos(), "SID"));
+            Assert.Null(ibl.GetApplyInfo(-1));
+
+            ApplyThingBL tbl = new ApplyThingBL();
+            Assert.True(tbl.GetPK() > 0);
+            Assert.Equal(1, tbl.Add(new ApplyThing { SID = a.SID, PropertyRights = "自有", TransferIncome = 12.5m, PlanProfit = 3 }));
+            Assert.Equal(1, tbl.Add(new ApplyThing { SID = b.SID, PropertyRights = "共有" }));
+            ApplyThing thing = tbl.GetApplyThing(a.SID);
+            Assert.Equal(12.5m, thing.TransferIncome);
+            thing.TAX = 4; thing.ReasonUseDisable = "无";
+            Assert.Equal(1, tbl.UpdateApplyThing(thing));
+            Assert.Equal(4m, tbl.GetApplyThing(a.SID).TAX);
+            Assert.Contains(b.SID, ResultData.Col(ApplyThingBL.GetAllApplyThings(), "SID"));
+            Assert.Equal(1, tbl.DeleteApplyThing(a.SID));
+            Assert.Null(tbl.GetApplyThing(a.SID));
+            Assert.NotNull(tbl.GetApplyThing(b.SID));
+
+            ProjectBuilderBL pbl = new ProjectBuilderBL();
+            Assert.True(pbl.GetPK() > 0);
+            Assert.Equal(1, pbl.Add(new ProjectBuilder { SID = a.SID, SOURCE = "国家", ProjectCode = "PC", StateInvested = 100, ActualTotal = 150.25m }));
+            Assert.Equal(1, pbl.Add(new ProjectBuilder { SID = b.SID, SOURCE = "省" }));
+            ProjectBuilder pb = pbl.GetProjectBuilder(a.SID);
+            Assert.Equal(150.25m, pb.ActualTotal);
+            pb.OwnFunds = 50;
+            Assert.Equal(1, pbl.UpdateProjectBuilder(pb));
+            Assert.Equal(50m, pbl.GetProjectBuilder(a.SID).OwnFunds);
+            Assert.Contains(b.SID, ResultData.Col(ProjectBuilderBL.GetAllProjectBuilders(), "SID"));
+            Assert.Equal(1, pbl.DeleteProjectBuilder(a.SID));
+            Assert.Null(pbl.GetProjectBuilder(a.SID));
+        }
+
+        [Fact]
+        public void CertificatesAndCompletersListedByResult()
+        {
+            Apply a = ResultData.AddApply(ResultData.Unique("证"));
+            CertificateIdentBL cbl = new CertificateIdentBL();
+            CertificateIdent c1 = new CertificateIdent { IDENTID = cbl.GetPK(), SID = a.SID, CertificateNo = "Z1", ApprovalDate = new DateTime(2015, 5, 5), OPINION = "好" };
+            CertificateIdent c2 = new CertificateIdent { IDENTID = cbl.GetPK(), SID = a.SID, CertificateNo = "Z2" };
+            Assert.Equal(1, cbl.Add(c1));
+            Assert.Equal(1, cbl.Add(c2));
+            Assert.Equal(new[] { c1.IDENTID, c2.IDENTID }, ResultData.Col(cbl.GetCertificateIdentList(a.SID), "IDENTID").OrderBy(x => x));
+            CertificateIdent back = cbl.GetCertificateIdent(c1.IDENTID);
+            Assert.Equal(new DateTime(2015, 5, 5), back.ApprovalDate);
+            back.AUTHORITY = "科技厅";
+            Assert.Equal(1, cbl.UpdateCertificateIdent(back));
+            Assert.Equal("科技厅", cbl.GetCertificateIdent(c1.IDENTID).AUTHORITY);
+            Assert.Equal("好", cbl.GetCertificateIdent(c1.IDENTID).OPINION);
+            Assert.Contains(c2.IDENTID, ResultData.Col(CertificateIdentBL.GetAllCertificateIdents(), "IDENTID"));
+            Assert.Equal(1, cbl.DeleteCertificateIdent(c1.IDENTID));
+            Assert.Null(cbl.GetCertificateIdent(c1.IDENTID));
+            Assert.Single(cbl.GetCertificateIdentList(a.SID).Tables[0].Rows);
+
+            CompletePersionBL pbl = new CompletePersionBL();
+            CompletePersion p1 = new CompletePersion { CompleteSid = pbl.GetPK(), SID = a.SID, NAME = "王五", SEX = 1, BIRTHDAY = "1970-01", CreativeContribution = "主持" };
+            CompletePersion p2 = new CompletePersion { CompleteSid = pbl.GetPK(), SID = a.SID, NAME = "赵六", SEX = 2 };
+            Assert.Equal(1, pbl.Add(p1));
+            Assert.Equal(1, pbl.Add(p2));
+            Assert.Equal(2, pbl.GetCompletePersionBySID(a.SID).Tables[0].Rows.Count);
+            CompletePersion pb = pbl.GetCompletePersion(p1.CompleteSid);
+            Assert.Equal(1m, pb.SEX);
+            Assert.Equal("主持", pb.CreativeContribution);
+            pb.WorkUnit = "大学";
+            Assert.Equal(1, pbl.UpdateCompletePersion(pb));
+            Assert.Equal("大学", pbl.GetCompletePersion(p1.CompleteSid).WorkUnit);
+            Assert.Contains(p2.CompleteSid, ResultData.Col(CompletePersionBL.GetAllCompletePersions(), "COMPLETE_SID"));
+            Assert.Equal(1, pbl.DeleteCompletePersion(p2.CompleteSid));
+            Assert.Null(pbl.GetCompletePersion(p2.CompleteSid));
+        }
+
+        [Fact]
+        public void CooperatingAndFirstUnits()
+        {
+            Apply a = ResultData.AddApply(ResultData.Unique("单"));
+            CoperationUnitBL cbl = new CoperationUnitBL();
+            CoperationUnit u1 = new CoperationUnit { CoUnitId = cbl.GetPK(), SID = a.SID, CoUnitName = "甲所", PostCode = "100000" };
+            CoperationUnit u2 = new CoperationUnit { CoUnitId = cbl.GetPK(), SID = a.SID, CoUnitName = "乙所" };
+            Assert.Equal(1, cbl.Add(u1));
+            Assert.Equal(1, cbl.Add(u2));
+            Assert.Equal(2, cbl.GetCoperationUnitBySID(a.SID).Tables[0].Rows.Count);
+            Assert.True(cbl.IsExitCoperationUnitBySIDAndUnitName(a.SID, "乙所"));
+            Assert.False(cbl.IsExitCoperationUnitBySIDAndUnitName(a.SID, "丙所"));
+            CoperationUnit back = cbl.GetCoperationUnit(u1.CoUnitId);
+            Assert.Equal("100000", back.PostCode);
+            back.ContactPerson = "联系人";
+            Assert.Equal(1, cbl.UpdateCoperationUnit(back));
+            Assert.Equal("联系人", cbl.GetCoperationUnit(u1.CoUnitId).ContactPerson);
+            Assert.Contains(u2.CoUnitId, ResultData.Col(CoperationUnitBL.GetAllCoperationUnits(), "CO_UNIT_ID"));
+            Assert.Equal(1, cbl.DeleteCoperationUnit(u1.CoUnitId));
+            Assert.Null(cbl.GetCoperationUnit(u1.CoUnitId));
+
+            FirstUnitBL fbl = new FirstUnitBL();
+            Apply b = ResultData.AddApply(ResultData.Unique("首"));
+            FirstUnit f1 = new FirstUnit { UnitId = fbl.GetPK(), SID = a.SID, UnitName = "第一单位", RECORDER = 5, RecordDate = new DateTime(2016, 2, 2), AuditResult = "通过", AUDITOR = 6 };
+            FirstUnit f2 = new FirstUnit { UnitId = fbl.GetPK(), SID = b.SID, UnitName = "申报单位", BANK = "银行", RecordDate = DateTime.Today };
+            Assert.Equal(1, fbl.Add(f1));
+            Assert.Equal(1, fbl.AddExtFirstUnit(f2));
+            Assert.Equal(f1.UnitId, fbl.GetUnitIdBySID(a.SID));
+            Assert.Equal(f2.UnitId, fbl.GetUnitIdBySID(b.SID));
+            Assert.Equal(0m, fbl.GetUnitIdBySID(-1));
+            FirstUnit back1 = fbl.GetFirstUnit(f1.UnitId);
+            Assert.Equal(6m, back1.AUDITOR);
+            Assert.Equal(new DateTime(2016, 2, 2), back1.RecordDate);
+            back1.AuditOpinion = "同意";
+            Assert.Equal(1, fbl.UpdateFirstUnit(back1));
+            Assert.Equal("同意", fbl.GetFirstUnit(f1.UnitId).AuditOpinion);
+            f2.UnitName = "改名单位"; f2.AuditResult = "不写";
+            Assert.Equal(1, fbl.UpdateExtFirstUnit(f2));
+            FirstUnit back2 = fbl.GetFirstUnit(f2.UnitId);
+            Assert.Equal("改名单位", back2.UnitName);
+            Assert.Equal("", back2.AuditResult);
+            Assert.Contains(f2.UnitId, ResultData.Col(FirstUnitBL.GetAllFirstUnits(), "UNIT_ID"));
+            Assert.Equal(1, fbl.DeleteFirstUnit(f1.UnitId));
+            Assert.Null(fbl.GetFirstUnit(f1.UnitId));
+        }
+
+        [Fact]
+        public void KnowledgeAndItsPatents()
+        {
+            Apply a = ResultData.AddApply(ResultData.Unique("知"));
+            KnowledgeBL kbl = new KnowledgeBL();
+            Knowledge k = new Knowledge { KID = kbl.GetPK(), SID = a.SID, FORMS = "专利", STATE = "1", ITEMING = 2, ITEMED = 3, RegistrationName = "登记" };
+            Assert.Equal(1, kbl.Add(k));
+            Assert.Equal(k.KID, kbl.GetOnlyKIdBySID(a.SID));
+            Assert.Equal(0m, kbl.GetOnlyKIdBySID(-1));
+            Knowledge back = kbl.GetKnowledge(k.KID);
+            Assert.Equal(3m, back.ITEMED);
+            back.ITEMING = 9;
+            Assert.Equal(1, kbl.UpdateKnowledge(back));
+            Assert.Equal(9m, kbl.GetKnowledge(k.KID).ITEMING);
+            Assert.Contains(k.KID, ResultData.Col(KnowledgeBL.GetAllKnowledges(), "KID"));
+
+            KnowledgePatentBL pbl = new KnowledgePatentBL();
+            KnowledgePatent p1 = new KnowledgePatent { PID = pbl.GetPK(), KID = k.KID, PatentNumber = "ZL1", PatentName = "方法" };
+            KnowledgePatent p2 = new KnowledgePatent { PID = pbl.GetPK(), KID = k.KID, PatentNumber = "ZL2", PatentName = "装置" };
+            Assert.Equal(1, pbl.Add(p1));
+            Assert.Equal(1, pbl.Add(p2));
+            Assert.Equal(new[] { p1.PID, p2.PID }, ResultData.Col(pbl.GetKnowledgePatentByKID(k.KID), "PID").OrderBy(x => x));
+            PELVETRO.Model.Result.KnowledgePatent pb = pbl.GetKnowledgePatent(p2.PID);
+            Assert.Equal("装置", pb.PatentName);
+            pb.PatentName = "系统";
+            Assert.Equal(1, pbl.UpdateKnowledgePatent(pb));
+            Assert.Equal("系统", pbl.GetKnowledgePatent(p2.PID).PatentName);
+            Assert.Contains(p1.PID, ResultData.Col(KnowledgePatentBL.GetAllKnowledgePatents(), "PID"));
+            Assert.Equal(1, pbl.DeleteKnowledgePatent(p1.PID));
+            Assert.Null(pbl.GetKnowledgePatent(p1.PID));
+
+            Assert.Equal(1, kbl.DeleteKnowledge(k.KID));
+            Assert.Null(kbl.GetKnowledge(k.KID));
+        }
+
+        [Fact]
+        public void ResultUserInfoAndOrganisations()
+        {
+            UserInfoBL bl = new UserInfoBL();
+            decimal root = ResultData.Org(ResultData.Unique("总"), 0), dept = ResultData.Org(ResultData.Unique("部"), root);
+            Assert.Equal(root, bl.GetOrgPSidBySid(dept));
+            Assert.Equal(0m, bl.GetOrgPSidBySid(-1));
+            Assert.Equal(dept, bl.GetOrgBySid(dept).OrgSid);
+            Assert.True(bl.IsRootOrg(root));
+            Assert.False(bl.IsRootOrg(dept));
+
+            string userid = ResultData.Unique("u");
+            decimal sid = ResultData.Next("SEQ_T_SYS_USERINFO");
+            QueryParameterCollection p = new QueryParameterCollection();
+            p.Add("sid", sid, DbType.Decimal);
+            p.Add("userid", userid, DbType.String);
+            new ApplyDA().dal.ExecuteNonQuery("insert into T_SYS_USERINFO (SID,USERID,USERNAME) values (@sid,@userid,'专家')", p);
+            Assert.Equal("专家", bl.GetUserinfoDRByUserid(userid)["USERNAME"]);
+            Assert.Null(bl.GetUserinfoDRByUserid(userid + "x"));
+            Assert.Single(bl.GetUserinfoDSByUserid(userid).Tables[0].Rows);
+            Assert.Equal(userid, bl.GetUserInfoBySID((int)sid)["USERID"]);
+        }
     }
 }
