@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using PELVETRO.BLL.Result;
 using PELVETRO.DAL.Result;
 using PELVETRO.DAL.Result.Ext;
