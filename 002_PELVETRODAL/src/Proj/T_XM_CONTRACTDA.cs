@@ -192,7 +192,7 @@ namespace PELVETRO.DAL.Proj
         {
             // Returns the number of rows removed, which is 0 when the id does not exist.
             QueryParameterCollection _parameters = new QueryParameterCollection();
-            _parameters.Add("CONTRACT_ID", ContractId, DbType.Decimal);
+            _parameters.Add("ContractId", ContractId, DbType.Decimal);
             return dal.ExecuteNonQuery(DELETE_TXmContract, _parameters);
         }
         #endregion

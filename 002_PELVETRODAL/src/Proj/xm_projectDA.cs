@@ -29,7 +29,6 @@ namespace PELVETRO.DAL.Proj
                                                         "PROVINCE=@PROVINCE," +
 
                                                         "PROJECT_PRINCIPAL=@ProjectPrincipal," +
-                                                        "ADVICE_CORP=@AdviceCorp," +
                                                         "PRESIDING_UNIT=@PresidingUnit," +
                                                         "UNIT_NAME=@UnitName," +
                                                         "AIDANCE_UNIT=@AidanceUnit," +
@@ -38,7 +37,6 @@ namespace PELVETRO.DAL.Proj
                                                         "MAIN_CONTENT=@MainContent," +
                                                         "CHECK_POINT=@CheckPoint," +
                                                         "INNOVATIVE=@INNOVATIVE," +
-                                                        "DEPEND_PROJECT_INFO=@DependProjectInfo," +
                                                         "PROJECT_TOTAL_COST=@ProjectTotalCost," +
                                                         "APPLY_MONEY=@ApplyMoney," +
                                                         "COMPLETE_DATE=@CompleteDate," +
@@ -525,6 +523,15 @@ namespace PELVETRO.DAL.Proj
                                                          _param.STATE,//参数值
                                                          DbType.AnsiString//参数类型
                                                     );
+            parms.Add("PROVINCE", _param.PROVINCE, DbType.AnsiString);
+            parms.Add("ProjectSummary", _param.ProjectSummary, DbType.Object);
+            parms.Add("MainContent", _param.MainContent, DbType.Object);
+            parms.Add("CheckPoint", _param.CheckPoint, DbType.Object);
+            parms.Add("INNOVATIVE", _param.INNOVATIVE, DbType.Object);
+            parms.Add("CompleteDate", _param.CompleteDate, DbType.DateTime);
+            parms.Add("CompleteDateGeg", _param.CompleteDateGeg, DbType.DateTime);
+            parms.Add("CompleteDateEnd", _param.CompleteDateEnd, DbType.DateTime);
+            parms.Add("DEPEND_PROJECT_INFO", _param.DEPEND_PROJECT_INFO, DbType.AnsiString);
 
             // Keyed by ProjectId. The three state columns are overwritten with the model's values,
             // so the caller must supply them all.
