@@ -22,17 +22,17 @@ namespace PELVETRO.DAL.Proj
         /// <summary>
         /// 修改
         /// </summary>
-        private const string UPDATE_TCgExpertReview = "update T_XM_EXPERT_REVIEW  set  CORD_ID=@CordId,COMMITTEE_SID=@CommitteeSid,PROJECT_ID=@ProjectId,USERID=@USERID,EVALUATION_DUTY=@EvaluationDuty,EVALUATION_CONTENT=@EvaluationContent,EVALUATION_REQUIEMENT=@EvaluationRequiement,EVALUATION_SCORE=@EvaluationScore,RIGHT_OF_EVALUATION_CONTENT=@RightOfEvaluationContentWHERE SID=@SID";
+        private const string UPDATE_TCgExpertReview = "update T_XM_EXPERT_REVIEW  set  CORD_ID=@CordId,COMMITTEE_SID=@CommitteeSid,PROJECT_ID=@ProjectId,USERID=@USERID,EVALUATION_DUTY=@EvaluationDuty,EVALUATION_CONTENT=@EvaluationContent,EVALUATION_REQUIEMENT=@EvaluationRequiement,EVALUATION_SCORE=@EvaluationScore,RIGHT_OF_EVALUATION_CONTENT=@RightOfEvaluationContent WHERE CORD_ID=@CordId";
 
         /// <summary>
         /// 删除
         /// </summary>
-        private const string DELETE_TCgExpertReview = "delete from  T_XM_EXPERT_REVIEW  where SID=@SID";
+        private const string DELETE_TCgExpertReview = "delete from  T_XM_EXPERT_REVIEW  where CORD_ID=@SID";
 
         /// <summary>
         /// 获取专家评审表信息
         /// </summary>
-        private const string GET_ALL_TCgExpertReview = "select * from  T_CG_EXPERT_REVIEW";
+        private const string GET_ALL_TCgExpertReview = "select * from  T_XM_EXPERT_REVIEW";
 
         #endregion
 
@@ -43,8 +43,8 @@ namespace PELVETRO.DAL.Proj
         /// </summary>
         public int Add(PELVETRO.Model.Proj.T_CG_EXPERT_REVIEW _param)
         {
-            // Parameter names must match the placeholders in the insert text; SID is not supplied
-            // here, so the table must fill it itself.
+            // Parameter names must match the placeholders in the insert text; the caller supplies
+            // CordId, the key.
             QueryParameterCollection querypara = new QueryParameterCollection();
             querypara.Add("CordId", _param.CordId, DbType.VarNumeric); 
             querypara.Add("CommitteeSid", _param.CommitteeSid, DbType.VarNumeric); 
@@ -66,8 +66,7 @@ namespace PELVETRO.DAL.Proj
         /// </summary>
         public int Update(PELVETRO.Model.Proj.T_CG_EXPERT_REVIEW _param)
         {
-            // The update text binds SID in its where clause, but no SID parameter is added below,
-            // so nothing here picks out which row is changed.
+            // CordId picks out the row to change.
             QueryParameterCollection querypara = new QueryParameterCollection();
             querypara.Add("CordId", _param.CordId, DbType.VarNumeric); 
             querypara.Add("CommitteeSid", _param.CommitteeSid, DbType.VarNumeric); 
@@ -101,8 +100,6 @@ namespace PELVETRO.DAL.Proj
         /// </summary>
         public DataSet GETALLTCgExpertReview()
         {
-            // Reads a different table from the one the insert, update and delete statements write
-            // to.
             return dal.ExecuteDataset(GET_ALL_TCgExpertReview);
         }
    

@@ -24,11 +24,7 @@ namespace PELVETRO.DAL.Proj
 		
 		private const string DELETE_TCgExpertReview = "delete from  T_XM_EXPERT_REVIEW  where CORD_ID=@SID";
 		
-		/// <summary>
-		/// This reads T_CG_EXPERT_REVIEW, while the insert, update and delete statements all work
-		/// on T_XM_EXPERT_REVIEW.
-		/// </summary>
-		private const string GET_ALL_TCgExpertReview = "select * from  T_CG_EXPERT_REVIEW";
+		private const string GET_ALL_TCgExpertReview = "select * from  T_XM_EXPERT_REVIEW";
 
         private const string GET_EXPERT = "select * from  T_XM_EXPERT_REVIEW where CORD_ID=@sid";
 		/// <summary>
@@ -150,7 +146,7 @@ namespace PELVETRO.DAL.Proj
 			// An org_sid of 1 lists every row with no filter by user. Any other org sees only
 			// reviews whose expert apply row carries this USERID.
 			if(orgsid==1)
-				ds=this.dal.ExecuteDataset( "select * from T_CG_EXPERT_REVIEW" );
+				ds=this.dal.ExecuteDataset( "select * from T_XM_EXPERT_REVIEW" );
 			else
 			{
 				QueryParameterCollection parms=new QueryParameterCollection();
