@@ -349,5 +349,82 @@ namespace PELVETRO.Tests
             Assert.Equal(ProjDb.Scalar("select username from t_sys_userinfo where sid=" + user), da.get_uid_name(user));
             Assert.Null(da.get_uid_name(-1));
         }
+            /// <summary>Root r, its child c and grandchild g, and an organisation s outside the tree; a user in r, g and s.</summary>
+        private sealed class Tree
+        {
+            public int R, C, G, UR, UG, US;
+            public Tree()
+            {
+                R = ProjDb.Org(0, ProjDb.Tag("根")); C = ProjDb.Org(R, ProjDb.Tag("子")); G = ProjDb.Org(C, ProjDb.Tag("孙"));
+                int s = ProjDb.Org(0, ProjDb.Tag("外"));
+                UR = ProjDb.User(R, ProjDb.Tag("U")); UG = ProjDb.User(G, ProjDb.Tag("U")); US = ProjDb.User(s, ProjDb.Tag("U"));
+            }
+        }
+
+        [Fact]
+        public void ProjectListsForOrganisationTree()
+        {
+            Tree t = new Tree();
+            string tag = ProjDb.Tag("树");
+            int pR = ProjDb.Project(t.UR, tag + "R", accept: "01");
+            int pG1 = ProjDb.Project(t.UG, tag + "G1", accept: "01", approve: "01");
+            int pG2 = ProjDb.Project(t.UG, tag + "G2", accept: "01", approve: "02");
+            int pG3 = ProjDb.Project(t.UG, tag + "G3", accept: "01", approve: "02", state: "04");
+            ProjDb.Project(t.US, tag + "S", accept: "01");
+            int old = ProjDb.Project(t.UG, tag + "旧");
+            ProjDb.Exec("update t_xm_project set record_date=add_months(sysdate,-24) where project_id=" + old);
+            xm_projectBL bl = new xm_projectBL();
+
+            Assert.Equal(new[] { old, pG3, pG2, pG1, pR }, ProjDb.Ids(xm_projectBL.GetAllProjectinfo_unit(t.R)));
+            Assert.Equal(new[] { pG3, pG2, pG1 }, ProjDb.Ids(xm_projectBL.GetAllProjectinfo_unit1(t.C)));
+            Assert.Equal(new[] { pG1 }, ProjDb.Ids(xm_projectBL.GetAllProjectinfo_unit_find(t.R, tag + "G1")));
+            Assert.Empty(xm_projectBL.GetAllProjectinfo_unit_find(t.R, tag + "S").Tables[0].Rows);
+
+            Assert.Equal(new[] { pG2, pR }, ProjDb.Ids(bl.GETALLExam(t.R, 0)));
+            Assert.Equal(new[] { pG2 }, ProjDb.Ids(bl.GETALLExam(t.C, 0)));
+            Assert.Equal(new[] { pG1, pR }, ProjDb.Ids(bl.GETALLExam(t.R, 1)));
+            Assert.Equal(new[] { pR }, ProjDb.Ids(bl.GETALLExam(t.R, 2)));
+            Assert.Null(bl.GETALLExam(t.R, 3));
+
+            Assert.Equal(new[] { pG3 }, ProjDb.Ids(bl.GETALLSuccessExam(t.R, 0)));
+            Assert.Equal(new[] { pG3, pG2 }, ProjDb.Ids(bl.GETALLSuccessExam(t.R, 1)));
+            Assert.Equal(new[] { pG1 }, ProjDb.Ids(bl.GETALLSuccessExam(t.R, 2)));
+            Assert.Null(bl.GETALLSuccessExam(t.R, 3));
+        }
+
+        [Fact]
+        public void ContractProgressAndChangeListsForOrganisationTree()
+        {
+            Tree t = new Tree();
+            string tag = ProjDb.Tag("树");
+            int pR = ProjDb.Project(t.UR, tag + "R");
+            int pG = ProjDb.Project(t.UG, tag + "G");
+            int done = ProjDb.Project(t.UG, tag + "D", state: "04");
+            int pS = ProjDb.Project(t.US, tag + "S");
+            T_XM_CONTRACTDA contracts = new T_XM_CONTRACTDA();
+            int cR = contracts.Add(new T_XM_CONTRACT { ProjectId = pR, ExamineDate = DateTime.Now.AddDays(-1) });
+            int cG = contracts.Add(new T_XM_CONTRACT { ProjectId = pG, ExamineDate = DateTime.Now });
+            contracts.Add(new T_XM_CONTRACT { ProjectId = pS });
+            new T_XM_MANGEBL().Add(new T_XM_MANGE { ProjectId = pG, ContractId = cG, MangerDate = DateTime.Now });
+            new T_XM_CHANGEDA().Add(new T_XM_CHANGE { ProjectId = pR, ContractId = cR, RecordDate = DateTime.Now });
+
+            Assert.Equal(new[] { cG, cR }, ProjDb.Ids(contracts.GETALLCONTRACT(t.R), "CONTRACT_ID"));
+            Assert.Equal(new[] { done }, ProjDb.Ids(contracts.GET_XMSTATE(t.R)));
+            Assert.Empty(contracts.GET_XMSTATE(-1).Tables[0].Rows);
+
+            T_XM_MANGEBL mange = new T_XM_MANGEBL();
+            DataSet ds = mange.GETALLTXmMange_unit(t.R);
+            Assert.Equal(new[] { cG, cR }, ProjDb.Ids(ds, "CONTRACT_ID"));
+            Assert.Equal(new[] { 1, 0 }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[4])).ToArray());
+            Assert.Equal(new[] { cG }, ProjDb.Ids(mange.GETALLTXmMange_unit_find(t.C, tag), "CONTRACT_ID"));
+            Assert.Empty(mange.GETALLTXmMange_unit_find(t.R, tag + "S").Tables[0].Rows);
+
+            T_XM_CHANGEDA changes = new T_XM_CHANGEDA();
+            ds = changes.GETALLTXmChange_unit(t.R);
+            Assert.Equal(new[] { pG, pR }, ProjDb.Ids(ds));
+            Assert.Equal(new[] { 0, 1 }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[6])).ToArray());
+            Assert.Equal(new[] { pR }, ProjDb.Ids(changes.GETALLTXmChange_unit_find(t.R, tag + "R")));
+            Assert.Empty(changes.GETALLTXmChange_unit_find(t.C, tag + "R").Tables[0].Rows);
+        }
     }
 }
