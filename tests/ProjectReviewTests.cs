@@ -108,6 +108,7 @@ namespace PELVETRO.Tests
             Assert.Contains(c1, ProjDb.Ids(T_CG_EXPERT_REVIEWBL.GetAllExpertReviewinfo(true), "CORD_ID"));
             Assert.Contains(c2, ProjDb.Ids(T_CG_EXPERT_REVIEWBL.Getallex(), "CORD_ID"));
             Assert.Equal(new[] { c1 }, ProjDb.Ids(bl.GETEXPERPS(login), "CORD_ID"));
+            Assert.Contains(c2, ProjDb.Ids(bl.GETEXPERPS("u" + ProjDb.User(1, ProjDb.Tag("管理"))), "CORD_ID"));
             Assert.Throws<NullReferenceException>(() => bl.GETEXPERPS(ProjDb.Tag("无")));
             Assert.Equal(1, bl.delete_expert(c1));
             Assert.Null(bl.GETXMPS(committee, project, e1.ToString()));
@@ -169,6 +170,7 @@ namespace PELVETRO.Tests
             DataTable mine = bl.GET_TXM(user).Tables[0];
             Assert.Equal(new[] { bare, project }, ProjDb.Ids(mine.DataSet));
             Assert.Equal(new[] { "无", "有" }, mine.Rows.Cast<DataRow>().Select(r => (string)r[2]).ToArray());
+            Assert.Contains(bare, ProjDb.Ids(bl.GET_TXM(ProjDb.User(1, ProjDb.Tag("管理")))));
             Assert.Throws<NullReferenceException>(() => bl.GET_TXM(-1));
             Assert.Equal(contract, ProjDb.Ids(bl.GET_TXM_PROID(project), "CONTRACT_ID")[0]);
             Assert.Null(bl.GET_TXM_PROID(bare));

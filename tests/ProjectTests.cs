@@ -70,6 +70,7 @@ namespace PELVETRO.Tests
             Assert.Equal("00", row["STATE"]);
             Assert.Null(xm_projectBL.GetProjectinfo(-1));
             Assert.Equal(new[] { id2, id }, ProjDb.Ids(xm_projectBL.GetAllProjectinfo(user)));
+            Assert.Contains(id, ProjDb.Ids(xm_projectBL.GetAllProjectinfo(1)));
 
             p.ProjectId = id; p.ProjectTotalCost = 100; p.ApplyMoney = 40; p.ProjectSummary = "概述"; p.DEPEND_PROJECT_INFO = "依托";
             p.CompleteDateGeg = new DateTime(2020, 1, 2); p.CompleteDateEnd = new DateTime(2021, 3, 4); p.SubmitDate = DateTime.Now;
