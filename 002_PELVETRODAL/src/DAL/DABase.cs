@@ -35,14 +35,17 @@ namespace DAL
         #region 数据库操作相关方法
         public void BeginTrans()
         {
+            dal.BeginTransaction();
         }
 
         public void CommitTrans()
         {
+            dal.CommitTransaction();
         }
 
         public void Rollback()
         {
+            dal.RollbackTransaction();
         }
         #endregion
 
