@@ -131,8 +131,7 @@ namespace PELVETRO.Tests
             Assert.Equal(2m, Convert.ToDecimal(Rows(roles.GetRoleModuleRightAll(r2, user), "SID", m).Single()["RIGHT"]));
 
             Assert.Equal(2, bl.AddUsers2Role(r3, new System.Collections.ArrayList { user, other }, new System.Collections.ArrayList { user }));
-            DataTable members = roles.GetRoleUsers(r3).Tables[0];
-            Assert.Equal(2, members.Rows.Count);
+            Assert.Equal(2, roles.GetRoleUsers(r3).Tables[0].Rows.Count);
             Assert.Equal(org, (decimal)Rows(roles.GetRoleUsers(r3), "USER_SID", user).Single()["ORG_SID"]);
             Assert.Equal(1, bl.DeleteRolesFromUser(user.ToString(), new[] { new Role { SID = r1 } }));
             Assert.Equal(1, roles.DeleteRole(r2));
@@ -358,8 +357,7 @@ namespace PELVETRO.Tests
             Assert.Equal(1, da.Add(new Inbox { UserSid = user, TITLE = "一", CONTENT = body, InDate = DateTime.Now, FromUser = 1, ReadFlag = "0", DeleteFlag = "0" }));
             Assert.Equal(1, da.Add(new Inbox { UserSid = user, TITLE = "二", CONTENT = "b", InDate = DateTime.Now, FromUser = 1, ReadFlag = "0", DeleteFlag = "0" }));
 
-            DataTable inbox = da.GetInBox(user).Tables[0];
-            Assert.Equal(2, inbox.Rows.Count);
+            Assert.Equal(2, da.GetInBox(user).Tables[0].Rows.Count);
             DataRow first = Rows(da.GetInBox(user), "TITLE", "一").Single();
             decimal sid = (decimal)first["SID"];
             Assert.Equal(body, first["CONTENT"]);
