@@ -163,14 +163,14 @@ namespace PELVETRO.BLL
             if (log.IsErrorEnabled)
             {
                 msg = dealMSG(session, msg);
-                log.Warn(msg);
+                log.Error(msg);
             }
         }
         public static void error( string msg )
         {
             if ( log.IsErrorEnabled )
             {
-                log.Warn( msg );
+                log.Error( msg );
             }
             
         }
