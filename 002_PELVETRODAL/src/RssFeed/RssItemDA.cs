@@ -108,6 +108,7 @@ namespace PELVETRO.DAL.RssFeed
 			parms.Add("PUBDATE", _param.PUBDATE, DbType.String); 
 			parms.Add("SOURCE", _param.SOURCE, DbType.String); 
 			parms.Add("GATDATE", _param.GATDATE, DbType.DateTime); 
+			parms.Add("SID", _param.ITEMID, DbType.Decimal); 
 
             // Returns the number of rows changed. Zero means no row matched the key.
             return dal.ExecuteNonQuery(UPDATE_TRssItem ,parms);
