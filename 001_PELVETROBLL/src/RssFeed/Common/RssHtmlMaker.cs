@@ -67,7 +67,7 @@ namespace PELVETRO.BLL.RssFeed.Common
 				ItemText = ItemText.Replace("%Comments%",SecurityElement.Escape(Feed.Items[i].Comments));
 				ItemText = ItemText.Replace("%Pubdate%",SecurityElement.Escape(Feed.Items[i].Pubdate));
 				ItemText = ItemText.Replace("%Guid%",SecurityElement.Escape(Feed.Items[i].Guid));
-				ItemsText += ItemText;
+				ItemsText += ItemText + ItemSuffix;
 				//将Item入库
 				a.RssItemSave(Feed.Items[i],rssSid);
 			}
