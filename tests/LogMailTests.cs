@@ -60,7 +60,7 @@ namespace PELVETRO.Tests
             try
             {
                 DataRow[] rows = Rows(t);
-                Assert.Equal(new[] { "INFO", "WARN", "FATAL", "DEBUG", "INFO", "DEBUG" }, rows.Select(r => (string)r["LOG_LEVEL"]));
+                Assert.Equal(new[] { "INFO", "WARN", "FATAL", "DEBUG", "INFO", "DEBUG", "ERROR" }, rows.Select(r => (string)r["LOG_LEVEL"]));
                 Assert.Equal(t + " info;userid:logger1;ip:10.1.2.3", rows[0]["CONTENT"]);
                 Assert.Equal("logger1", rows[0]["LOG_USERID"]);
                 Assert.Equal("10.1.2.3", rows[0]["USER_IP"]);

@@ -303,7 +303,7 @@ namespace PELVETRO.Tests
             Assert.Empty(Rows(new MLTypeBL().GetAllTypes(), "SID", sid));
         }
 
-        [Fact(Skip = "the stand-in does not yet quote T_ML_SERVICE's column LIMIT, a word MariaDB reserves")]
+        [Fact]
         public void MLServicesAddFindSearchUpdateDelete()
         {
             MLServiceDA da = new MLServiceDA();

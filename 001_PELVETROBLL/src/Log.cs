@@ -155,9 +155,6 @@ namespace PELVETRO.BLL
             }
             
         }
-        /// <summary>
-        /// Unlike the other session overloads, this one adds no database row.
-        /// </summary>
         public static void error(HttpSessionState session, string msg)
         {
             if (log.IsErrorEnabled)
@@ -165,6 +162,7 @@ namespace PELVETRO.BLL
                 msg = dealMSG(session, msg);
                 log.Error(msg);
             }
+            Addlog(session, msg, "ERROR");
         }
         public static void error( string msg )
         {

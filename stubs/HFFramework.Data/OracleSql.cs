@@ -8,7 +8,8 @@
 //   contains(col, @kw) > 0 (Oracle Text)       -> col like concat('%', @kw, '%')
 //   to_number(x)                               -> (0 + x)
 //   sysdate - 30, sysdate + 1 (days)           -> sysdate - interval 30 day
-//   sysdate - t.col (days between)             -> (timestampdiff(second, t.col, sysdate) / 86400)
+//   sysdate - t.col, @date - col (days between) -> (timestampdiff(second, t.col, sysdate) / 86400)
+//       (every "@name - column" in the DAL subtracts dates)
 //   names that MariaDB reserves (row_number, right, use, require, limit) -> "right", quoted
 // Each form is handled as a whole statement or inside a subquery. A statement that holds one of
 // these forms in a shape not shown here is left as it is, and the database reports it.
@@ -41,7 +42,7 @@ namespace HFFramework.Data
         private static readonly Regex OptionalColumn = new Regex(@"(?:(?<q>\w+)\.)?\w+\s*\(\+\)", Opt);
         private static readonly Regex ToNumber = new Regex(@"\bto_number\s*\(", Opt);
         private static readonly Regex DaysAdded = new Regex(@"\bsysdate\s*([-+])\s*(\d+)\b", Opt);
-        private static readonly Regex DaysBetween = new Regex(@"\bsysdate\s*-\s*([a-z_][\w.]*)", Opt);
+        private static readonly Regex DaysBetween = new Regex(@"(\bsysdate|@\w+)\s*-\s*(?!interval\b)([a-z_][\w.]*)", Opt);
         private static readonly Regex Reserved = new Regex(
             @"(?<![.@""\w])(row_number|right|use|require|limit)\b(?!\s*\(|\s+(?:outer\s+)?join\b)", Opt);
         private static readonly Regex And = new Regex(@"\s+and\s+", Opt);
@@ -51,7 +52,7 @@ namespace HFFramework.Data
             sql = Contains.Replace(sql, "$1 like concat('%', $2, '%')");
             sql = ToNumber.Replace(sql, "(0 + ");
             sql = DaysAdded.Replace(sql, "sysdate $1 interval $2 day");
-            sql = DaysBetween.Replace(sql, "(timestampdiff(second, $1, sysdate) / 86400)");
+            sql = DaysBetween.Replace(sql, "(timestampdiff(second, $2, $1) / 86400)");
             foreach (Match r in Reserved.Matches(Mask(sql)).Cast<Match>().Reverse())
                 sql = sql.Substring(0, r.Index) + "\"" + r.Value + "\"" + sql.Substring(r.Index + r.Length);
             int trees = 0;
