@@ -15,9 +15,8 @@ namespace PELVETRO.DAL.Advice.Ext
         {
             QueryParameterCollection para = new QueryParameterCollection();
             para.Add("CID", CID, DbType.VarNumeric);
-            // Removes answers whose AID appears in the AID column of T_ZX_QUESTION rows with the
-            // given category, so the match is made on AID values, not on QID.
-            string sql = "delete from T_ZX_ANSWER where AID in (select AID from T_ZX_QUESTION where CID=@CID)";
+            // Removes the answers to every question of the given category.
+            string sql = "delete from T_ZX_ANSWER where QID in (select QID from T_ZX_QUESTION where CID=@CID)";
             return dal.ExecuteNonQuery(sql, para);
         }
 

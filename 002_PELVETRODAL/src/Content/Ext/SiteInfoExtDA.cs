@@ -35,7 +35,7 @@ namespace PELVETRO.DAL.Content.Ext
 						HFFramework.Data.QueryParameterCollection Parameters2 = new HFFramework.Data.QueryParameterCollection();
 						Parameters2.Add("SID",SID,System.Data.DbType.VarNumeric );
 						Parameters2.Add("SiteHitsDate",DateTime.Now,System.Data.DbType.DateTime);
-						string strSql2="update T_CMS_SITE_INFO set SITE_YESTERDAY_HITS=SITE_TODAY_HITS,SITE_TODAY_HITS=1,SITE_HITS_DATE=@SiteHitsDate where SID=@SID";
+						string strSql2="update T_CMS_SITE_INFO set SITE_YESTERDAY_HITS=SITE_TODAY_HITS-1,SITE_TODAY_HITS=1,SITE_HITS_DATE=@SiteHitsDate where SID=@SID";
 						HFFramework.Data.DataAccess _dataAccess2=dal;
 						_dataAccess2.ExecuteNonQuery(strSql2, Parameters2 );
 					}
