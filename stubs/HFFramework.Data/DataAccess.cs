@@ -115,7 +115,7 @@ namespace HFFramework.Data
         {
             MySqlConnection connection = new MySqlConnection(_connectionString);
             connection.Open();
-            using (MySqlCommand mode = new MySqlCommand("SET SESSION sql_mode = 'ORACLE'", connection))
+            using (MySqlCommand mode = new MySqlCommand("SET SESSION sql_mode = 'ORACLE,STRICT_TRANS_TABLES'", connection))
                 mode.ExecuteNonQuery();
             return connection;
         }
@@ -125,7 +125,7 @@ namespace HFFramework.Data
             MySqlConnection connection = _transConnection ?? Open();
             try
             {
-                using (MySqlCommand command = new MySqlCommand(sql, connection, _transaction))
+                using (MySqlCommand command = new MySqlCommand(OracleSql.Translate(sql), connection, _transaction))
                 {
                     if (parameters != null)
                         foreach (QueryParameter p in parameters)
