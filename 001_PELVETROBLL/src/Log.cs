@@ -155,22 +155,20 @@ namespace PELVETRO.BLL
             }
             
         }
-        /// <summary>
-        /// Unlike the other session overloads, this one adds no database row.
-        /// </summary>
         public static void error(HttpSessionState session, string msg)
         {
             if (log.IsErrorEnabled)
             {
                 msg = dealMSG(session, msg);
-                log.Warn(msg);
+                log.Error(msg);
             }
+            Addlog(session, msg, "ERROR");
         }
         public static void error( string msg )
         {
             if ( log.IsErrorEnabled )
             {
-                log.Warn( msg );
+                log.Error( msg );
             }
             
         }
