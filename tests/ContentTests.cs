@@ -113,6 +113,25 @@ namespace PELVETRO.Tests
             Assert.Equal("0", bl.HitCategory(0));
         }
 
+        [Fact]
+        public void CategorySubTreeAndPathToRoot()
+        {
+            CategoryBL bl = new CategoryBL();
+            decimal sid = NewSite();
+            Category root = NewCategory(sid, 0, Unique("r"));
+            Category child = NewCategory(sid, root.CID, Unique("c"));
+            Category leaf = NewCategory(sid, child.CID, Unique("l"));
+            Category other = NewCategory(sid, root.CID, Unique("o"));
+
+            decimal[] tree = Ids(bl.GetCategorysBySID(sid), "CID");
+            Assert.Equal(new[] { root.CID, child.CID, leaf.CID, other.CID }, tree.OrderBy(x => x));
+            decimal[] path = Ids(bl.GetCurrentPositionByCID(sid, leaf.CID), "CID");
+            Assert.Equal(new[] { root.CID, child.CID, leaf.CID }, path.OrderBy(x => x));
+            Assert.Empty(Ids(bl.GetCurrentPositionByCID(sid + 1, leaf.CID), "CID"));
+            // a site with no root: the lookup starts at parent id 0, which is no column
+            Assert.Empty(Ids(bl.GetCategorysBySID(NewSite()), "CID"));
+        }
+
         // ---- CMS articles ----
 
         [Fact]
