@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.Linq;
 using HFFramework.Data;
@@ -13,11 +12,11 @@ namespace PELVETRO.Tests
     /// <summary>Rows the project tests set up for themselves: organisations, users, projects.</summary>
     internal static class ProjDb
     {
-        private static readonly DataAccess Db = new DataAccess(ConfigurationManager.AppSettings["ConnectionString"]);
+        private static readonly DataAccess Db = TestDb.Db;
 
         public static object Scalar(string sql) { return Db.ExecuteScalar(sql); }
         public static void Exec(string sql) { Db.ExecuteNonQuery(sql); }
-        public static int Next(string seq) { return Convert.ToInt32(Db.ExecuteScalar("select " + seq + ".nextval from dual")); }
+        public static int Next(string seq) { return (int)TestDb.Next(seq); }
         public static string Tag(string what) { return what + Guid.NewGuid().ToString("N").Substring(0, 10); }
 
         public static int Org(int parent, string name, int contact = 0)

@@ -16,11 +16,7 @@ namespace PELVETRO.Tests
 
         public static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 10); }
 
-        /// <summary>A fresh number from a sequence, for ids of rows that these tests make up.</summary>
-        public static decimal Next(string sequence)
-        {
-            return Convert.ToDecimal(new ApplyDA().dal.ExecuteScalar("select " + sequence + ".nextval from dual"));
-        }
+        public static decimal Next(string sequence) { return TestDb.Next(sequence); }
 
         /// <summary>An organisation row (shared system table) that the approval lists join for names.</summary>
         public static decimal Org(string name, decimal psid)

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -17,13 +16,10 @@ namespace PELVETRO.Tests
     /// <summary>Science data (projects, files, metadata) and large shared equipment.</summary>
     public class ScienceEquipmentTests
     {
-        private static readonly DataAccess Db = new DataAccess(ConfigurationManager.AppSettings["ConnectionString"]);
+        private static readonly DataAccess Db = TestDb.Db;
         private static readonly EquipmentBL Bl = new EquipmentBL();
 
-        private static decimal Next(string sequence)
-        {
-            return Convert.ToDecimal(Db.ExecuteScalar("select " + sequence + ".nextval from dual"));
-        }
+        private static decimal Next(string sequence) { return TestDb.Next(sequence); }
 
         private static string Unique(string prefix)
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -13,11 +12,11 @@ namespace PELVETRO.Tests
 {
     public class SearchTests
     {
-        private static readonly DataAccess Db = new DataAccess(ConfigurationManager.AppSettings["ConnectionString"]);
+        private static readonly DataAccess Db = TestDb.Db;
 
         private static decimal Insert(string sql, string sequence, string text)
         {
-            decimal id = Convert.ToDecimal(Db.ExecuteScalar("select " + sequence + ".nextval from dual"));
+            decimal id = TestDb.Next(sequence);
             QueryParameterCollection p = new QueryParameterCollection();
             p.Add("id", id, DbType.Decimal);
             p.Add("text", text, DbType.AnsiString);
@@ -77,7 +76,7 @@ namespace PELVETRO.Tests
                 query.Add(new TermQuery(new Term("nr", word)), Occur.MUST);
                 query.Add(new TermQuery(new Term("nr", tag)), Occur.MUST);
                 IndexSearcher searcher = new IndexSearcher(reader);
-                return searcher.Search(query, 100).ScoreDocs.Select(d => searcher.Doc(d.Doc).Get("bh")).OrderBy(x => x).ToArray();
+                return searcher.Search(query, 100).ScoreDocs.Select(d => searcher.Doc(d.Doc).Get("bh")).OrderBy(decimal.Parse).ToArray();
             }
         }
 
@@ -86,7 +85,7 @@ namespace PELVETRO.Tests
         {
             string a = Tag(), b = Tag();
             decimal p1 = Project(a + "项目"), p2 = Project(b + "项目");
-            Assert.Equal(new[] { p1.ToString(), p2.ToString() }, Ids(new SearchFrom6DBBL().SearchProject(a + " " + b + "+"), "PROJECT_ID").OrderBy(x => x));
+            Assert.Equal(new[] { p1.ToString(), p2.ToString() }, Ids(new SearchFrom6DBBL().SearchProject(a + " " + b + "+"), "PROJECT_ID").OrderBy(decimal.Parse));
             Assert.Null(new SearchFrom6DBBL().SearchProject(" + "));
 
             decimal result = Insert("insert into T_CG_APPLY (SID, NAME) values (@id, @text)", "SEQ_T_CG_APPLY", a + "成果");
