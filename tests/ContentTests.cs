@@ -203,7 +203,7 @@ namespace PELVETRO.Tests
         }
 
         [Fact]
-        public void ArticleHitCountsArticleAndColumn()
+        public void ArticleHitCountsArticleColumnAndSite()
         {
             ArticleBL bl = new ArticleBL();
             decimal sid = NewSite();
@@ -212,6 +212,8 @@ namespace PELVETRO.Tests
             Assert.Equal("1", bl.HitArticle(a.FID));
             Assert.Equal("2", bl.HitArticle(a.FID));
             Assert.Equal(2m, new CategoryBL().GetCategory(c.CID).ColumnHits);
+            SiteInfo site = new SiteInfoDA().GetSiteInfo(sid);
+            Assert.Equal(new[] { 2m, 2m }, new[] { site.SiteTotalHits, site.SiteTodayHits });
             Assert.Equal("0", bl.HitArticle(-1));
         }
 

@@ -296,9 +296,6 @@ namespace PELVETRO.DAL.Content.Ext
                     CategoryExtDA categorydao = new CategoryExtDA();
                     categorydao.HitCategory(art.CID);
 
-                    SiteInfoExtDA siteinfodao = new SiteInfoExtDA();
-                    siteinfodao.HitSiteInfo(art.SID);
-
                     return art.HITS.ToString();
                 }
                 else
