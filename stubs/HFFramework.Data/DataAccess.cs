@@ -115,7 +115,7 @@ namespace HFFramework.Data
         {
             MySqlConnection connection = new MySqlConnection(_connectionString);
             connection.Open();
-            using (MySqlCommand mode = new MySqlCommand("SET SESSION sql_mode = 'ORACLE,STRICT_TRANS_TABLES'", connection))
+            using (MySqlCommand mode = new MySqlCommand("SET SESSION sql_mode = 'ORACLE,STRICT_TRANS_TABLES,EMPTY_STRING_IS_NULL'", connection))
                 mode.ExecuteNonQuery();
             return connection;
         }
