@@ -100,16 +100,19 @@ namespace PELVETRO.Tests
         {
             int[] root = Org(0, true), child = Org(root[0], true), other = Org(0, true);
             T_RL_XXUSERINFO_LS_BL bl = new T_RL_XXUSERINFO_LS_BL();
-            int inChild = NewSid(), inOther = NewSid(), byOutsider = NewSid();
+            int inChild = NewSid(), inOther = NewSid(), byOutsider = NewSid(), recordedByOther = NewSid();
             bl.Add(new T_RL_XXUSERINFO_LS { SID = inChild, OrgId = child[0], USERNAME = Tag(), RECORD_ID = child[1] });
             bl.Add(new T_RL_XXUSERINFO_LS { SID = inOther, OrgId = other[0], USERNAME = Tag(), RECORD_ID = other[1] });
             bl.Add(new T_RL_XXUSERINFO_LS { SID = byOutsider, OrgId = child[0], USERNAME = Tag(), RECORD_ID = -1 });
+            // picked by the recorder's organisation, not by the organisation of the person it is about
+            bl.Add(new T_RL_XXUSERINFO_LS { SID = recordedByOther, OrgId = child[0], USERNAME = Tag(), RECORD_ID = other[1] });
 
             decimal[] listed = Rows(bl.GETALLTRlXxuserinfo(root[0])).Select(r => (decimal)r["SID"]).ToArray();
             Assert.Contains(inChild, listed);
             Assert.DoesNotContain(inOther, listed);
             Assert.DoesNotContain(byOutsider, listed);
-            Assert.Contains(inOther, Rows(bl.GETALLTRlXxuserinfo(other[0])).Select(r => (decimal)r["SID"]));
+            Assert.DoesNotContain(recordedByOther, listed);
+            Assert.Equal(new decimal[] { inOther, recordedByOther }, Rows(bl.GETALLTRlXxuserinfo(other[0])).Select(r => (decimal)r["SID"]).OrderBy(x => x));
         }
 
         [Fact]
