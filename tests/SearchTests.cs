@@ -36,8 +36,9 @@ namespace PELVETRO.Tests
 
         private static string Tag()
         {
-            // Letters only, so that the analyzer keeps it as one word.
-            return new string(Guid.NewGuid().ToString("N").Select(c => char.IsDigit(c) ? (char)('g' + c - '0') : c).ToArray());
+            // Letters only, so that the analyzer keeps it as one word, and ending in x, which its
+            // English stemmer never cuts (a tag ending in "e" or "ed" was indexed without it).
+            return new string(Guid.NewGuid().ToString("N").Select(c => char.IsDigit(c) ? (char)('g' + c - '0') : c).ToArray()) + "x";
         }
 
         private static string[] Ids(DataSet ds, string column)
