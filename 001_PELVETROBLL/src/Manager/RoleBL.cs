@@ -1,4 +1,5 @@
 using System.Data;
+using System.Transactions;
 using PELVETRO.Model;
 using PELVETRO.DAL;
 using PELVETRO.Model.Manager;
@@ -128,20 +129,25 @@ namespace PELVETRO.BLL.Manager
             RoleDA roleDA = new RoleDA();
             // User and module links are removed before the role row itself, so the role is not
             // left referenced by those rows when it is deleted.
-            roleDA.DeleteRoleUser(role_sid);
-            roleDA.DeleteRoleModule(role_sid);
+            using (TransactionScope scope = new TransactionScope())
+            {
+                roleDA.DeleteRoleUser(role_sid);
+                roleDA.DeleteRoleModule(role_sid);
 
-            try
-            {
-                // Any exception from the role delete is turned into -1; the user and module links
-                // removed above stay removed even when this fails.
-                return roleDA.DeleteRole(role_sid);
-            }
-            catch
-            {
-                // The documented meaning of -1 is that some user of this role has no other role
-                // and must be given another one first.
-                return -1;
+                try
+                {
+                    // Any exception from the role delete is turned into -1; the user and module links
+                    // removed above are rolled back when this fails.
+                    int result = roleDA.DeleteRole(role_sid);
+                    scope.Complete();
+                    return result;
+                }
+                catch
+                {
+                    // The documented meaning of -1 is that some user of this role has no other role
+                    // and must be given another one first.
+                    return -1;
+                }
             }
          }
 
