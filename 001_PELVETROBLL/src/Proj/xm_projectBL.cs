@@ -55,8 +55,9 @@ namespace PELVETRO.BLL.Proj
             // different users replace each other's cached value. Read the returned DataSet, not
             // the field.
             PELVETRO.DAL.Proj.xm_projectDA Dt = new PELVETRO.DAL.Proj.xm_projectDA();
-            Projectinfo = Dt.GETALLTXmProject(userid);
-            return Projectinfo;
+            DataSet result = Dt.GETALLTXmProject(userid);
+            Projectinfo = result;
+            return result;
         }
         
         /// <summary>
@@ -66,8 +67,9 @@ namespace PELVETRO.BLL.Proj
         public static DataSet GetAllProjectinfo_unit_find(int userid, string str1)
         {
             PELVETRO.DAL.Proj.xm_projectDA Dt = new PELVETRO.DAL.Proj.xm_projectDA();
-            Projectinfo = Dt.GETALLTXmProject_unit_find(userid, str1);
-            return Projectinfo;
+            DataSet result = Dt.GETALLTXmProject_unit_find(userid, str1);
+            Projectinfo = result;
+            return result;
         }
         /// <summary>
         /// Also overwrites the shared Projectinfo field.
@@ -75,8 +77,9 @@ namespace PELVETRO.BLL.Proj
         public static DataSet GetAllProjectinfo_unit(int userid)
         {
             PELVETRO.DAL.Proj.xm_projectDA Dt = new PELVETRO.DAL.Proj.xm_projectDA();
-            Projectinfo = Dt.GETALLTXmProject_unit(userid);
-            return Projectinfo;
+            DataSet result = Dt.GETALLTXmProject_unit(userid);
+            Projectinfo = result;
+            return result;
         }
         /// <summary>
         /// Also overwrites the shared Projectinfo field.
@@ -84,8 +87,9 @@ namespace PELVETRO.BLL.Proj
         public static DataSet GetAllProjectinfo_unit1(int userid)
         {
             PELVETRO.DAL.Proj.xm_projectDA Dt = new PELVETRO.DAL.Proj.xm_projectDA();
-            Projectinfo = Dt.GETALLTXmProject_unit1(userid);
-            return Projectinfo;
+            DataSet result = Dt.GETALLTXmProject_unit1(userid);
+            Projectinfo = result;
+            return result;
         }
 
 
