@@ -114,7 +114,7 @@ namespace PELVETRO.Tests
                 feed.Items.Add(new FeedItem { Title = name + "<", Link = "http://html/" + name + "/" + u, Author = "作者" });
             RssHtmlMaker maker = new RssHtmlMaker { MaxItems = 2 };
             string html = maker.GetHtmlContents(feed, "<h1>%Title%</h1>%Description%<ul>%Items%</ul>", "<li>%Title%|%Author%", "</li>");
-            Assert.Equal("<h1>新闻&lt;&amp;&gt;</h1><b>要闻</b><ul><li>a&lt;|作者</li><li>b&lt;|作者</li></ul>", html);
+            Assert.Equal("<h1>新闻&lt;&amp;&gt;</h1>&lt;b&gt;要闻&lt;/b&gt;<ul><li>a&lt;|作者</li><li>b&lt;|作者</li></ul>", html);
             // A feed without Docs is stored under its Link; only MaxItems items are stored and counted.
             decimal id = feeds.IsExitRssFeedsByLink("http://html/" + u);
             Assert.NotEqual(0m, id);

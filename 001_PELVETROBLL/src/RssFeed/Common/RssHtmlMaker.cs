@@ -32,7 +32,7 @@ namespace PELVETRO.BLL.RssFeed.Common
 			string HtmlText = Template;
 			
 			HtmlText = HtmlText.Replace("%Title%",SecurityElement.Escape(Feed.Title));
-			HtmlText = HtmlText.Replace("%Description%",Feed.Description);
+			HtmlText = HtmlText.Replace("%Description%",SecurityElement.Escape(Feed.Description));
 			HtmlText = HtmlText.Replace("%Link%",SecurityElement.Escape(Feed.Link));
 			HtmlText = HtmlText.Replace("%Language%",SecurityElement.Escape(Feed.Language));
 			HtmlText = HtmlText.Replace("%Copyright%",SecurityElement.Escape(Feed.Copyright));
@@ -61,7 +61,7 @@ namespace PELVETRO.BLL.RssFeed.Common
 			{
 				ItemText=ItemPrefix;
 				ItemText = ItemText.Replace("%Title%",SecurityElement.Escape(Feed.Items[i].Title));
-				ItemText = ItemText.Replace("%Description%",Feed.Items[i].Description);
+				ItemText = ItemText.Replace("%Description%",SecurityElement.Escape(Feed.Items[i].Description));
 				ItemText = ItemText.Replace("%Link%",SecurityElement.Escape(Feed.Items[i].Link));
 				ItemText = ItemText.Replace("%Author%",SecurityElement.Escape(Feed.Items[i].Author));
 				ItemText = ItemText.Replace("%Comments%",SecurityElement.Escape(Feed.Items[i].Comments));
