@@ -47,7 +47,7 @@ namespace PELVETRO.Tests
         }
 
         [Fact]
-        public void FullTextIndexFindsChineseWordAndAppendsOnSecondRun()
+        public void FullTextIndexFindsChineseWordAndRebuildsOnSecondRun()
         {
             string tag = Tag();
             string[] ids = { Equipment(tag + " 高效液相色谱仪").ToString(), Equipment(tag + " 气相色谱仪").ToString(), Project(tag + " 液相色谱仪应用").ToString(), Project(tag + " 土壤改良").ToString() };
@@ -59,8 +59,8 @@ namespace PELVETRO.Tests
                 Assert.Equal(new[] { ids[0], ids[2] }, Found(path, "液相色谱仪", tag));
                 Assert.Equal(new[] { ids[2] }, Found(path, "应用", tag));
                 bl.CreateIndex(path);
-                // The second run opens the index for appending, so each row stands in it twice.
-                Assert.Equal(new[] { ids[0], ids[0], ids[2], ids[2] }, Found(path, "液相色谱仪", tag));
+                // The second run rebuilds the index, so each row stands in it once.
+                Assert.Equal(new[] { ids[0], ids[2] }, Found(path, "液相色谱仪", tag));
             }
             finally
             {

@@ -36,12 +36,14 @@ namespace PELVETRO.BLL.web.Search
                 iw = new IndexWriter(direc, new IndexWriterConfig(Lucene.Net.Util.LuceneVersion.LUCENE_48, new Lucene.Net.Analysis.PanGu.PanGuAnalyzer()) { OpenMode = OpenMode.CREATE });
             }           
 
+            iw.DeleteAll();
+
             DAL.web.Search.FullTextSearchDA searchDA = new DAL.web.Search.FullTextSearchDA();
 
             #region 为所有设备建立 索引
 
-            // Nothing removes old documents first, so each run on an existing index adds the same
-            // rows again as duplicates.
+            // Old documents are removed above, so each run rebuilds the index from these rows
+            // without duplicates.
             DataSet ds = searchDA.GetAllEquipment();
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
