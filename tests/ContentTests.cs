@@ -195,6 +195,7 @@ namespace PELVETRO.Tests
             // tops first, then the caller's order
             Assert.Equal(new[] { top.FID, pic.FID, plain.FID }, Ids(bl.GetTopArticleList(s, cid, null, 0, null, null, null, "FID desc", 0, null, null), "FID"));
             Assert.Equal(new[] { top.FID, pic.FID }, Ids(bl.GetTopArticleList(s, cid, null, 2, null, null, null, "FID desc", 0, null, null), "FID"));
+            Assert.Equal(new[] { top.FID, pic.FID, plain.FID }, Ids(bl.GetTopArticleList(NewSite() + "," + s, "0," + cid, null, 0, null, null, null, "FID desc", 0, null, null), "FID"));
             bl.UpdateExtArticle(bl.GetArticle(plain.FID));   // read and written back, no picture stays NULL
             Assert.Equal(new[] { pic.FID }, Ids(bl.GetTopArticleList(s, null, null, 0, "1", null, null, null, 0, null, null), "FID"));
             Assert.Equal(new[] { top.FID }, Ids(bl.GetTopArticleList(null, null, c.ColumnEnglishName, 0, null, null, "1", null, 0, null, null), "FID"));

@@ -145,17 +145,28 @@ namespace PELVETRO.DAL.Content.Ext
             if (!string.IsNullOrEmpty(SID) && !SID.Trim().Equals("0"))
             {
                 SID = rp(SID);
-                parameters.Add("SID", SID, System.Data.DbType.AnsiString);
-                // The whole string is bound as one value, so "1,2" is compared as that single text
-                // rather than as two ids.
-                sql = sql + " and F.SID in (@SID) ";
+                // Each comma-separated id gets its own parameter, so "1,2" matches either id.
+                string[] sids = SID.Split(',');
+                string sidPlaceholders = "";
+                for (int i = 0; i < sids.Length; i++)
+                {
+                    parameters.Add("SID" + i, sids[i].Trim(), System.Data.DbType.AnsiString);
+                    sidPlaceholders = sidPlaceholders + (i > 0 ? "," : "") + "@SID" + i;
+                }
+                sql = sql + " and F.SID in (" + sidPlaceholders + ") ";
             }
 
             if (!string.IsNullOrEmpty(CID) && !CID.Trim().Equals("0"))
             {
                 CID = rp(CID);
-                parameters.Add("CID", CID, System.Data.DbType.AnsiString);
-                sql = sql + " and F.CID in (@CID) ";
+                string[] cids = CID.Split(',');
+                string cidPlaceholders = "";
+                for (int i = 0; i < cids.Length; i++)
+                {
+                    parameters.Add("CID" + i, cids[i].Trim(), System.Data.DbType.AnsiString);
+                    cidPlaceholders = cidPlaceholders + (i > 0 ? "," : "") + "@CID" + i;
+                }
+                sql = sql + " and F.CID in (" + cidPlaceholders + ") ";
             }
 
             if (!string.IsNullOrEmpty(columnEnglishName) && !columnEnglishName.Trim().Equals(""))
