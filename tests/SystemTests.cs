@@ -397,7 +397,10 @@ namespace PELVETRO.Tests
             Test bl = new Test();
             string text = U("clob") + new string('长', 6000);
             Assert.Equal(1, bl.insertClobTest(new ClobTest { COL1 = text }));
-            Assert.Single(Rows(bl.getClobTest(), "COL1", text));
+            ClobTestDA da = new ClobTestDA();
+            decimal clob = (decimal)Rows(bl.getClobTest(), "COL1", text).Single()["SID"];
+            Assert.Equal(1, da.Update(new ClobTest { SID = clob, COL1 = text + "改" }));
+            Assert.Single(Rows(bl.getClobTest(), "COL1", text + "改"));
 
             string prefix = U("page");
             foreach (string n in new[] { "1", "2", "3" })
@@ -405,7 +408,6 @@ namespace PELVETRO.Tests
             DataTable page = bl.GetUserInfo(2, 1).Tables[0];
             Assert.Equal(2m, Convert.ToDecimal(page.Rows.Cast<DataRow>().Single()["ROW_NUMBER_"]));
 
-            ClobTestDA da = new ClobTestDA();
             string mine = "select userid from t_sys_userinfo where userid like '" + prefix + "%' order by userid";
             Assert.Equal(2, da.GetPageCount(mine, 2));
             Assert.Equal(3, da.GetPageCount(mine, 1));

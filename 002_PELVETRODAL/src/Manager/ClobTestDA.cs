@@ -35,6 +35,7 @@ namespace PELVETRO.DAL.Manager
 			QueryParameterCollection _params = new QueryParameterCollection();
               // Bound as DbType.Object here but as AnsiString in Add.
               _params.Add("COL1",_param.COL1,DbType.Object);
+              _params.Add("sid", _param.SID, DbType.Decimal);
 			return dal.ExecuteNonQuery(UPDATE_ClobTest, _params);
 		}
 		

@@ -8,6 +8,12 @@ namespace PELVETRO.Model.Manager
     [Serializable]
     public class ClobTest
     {
+        private decimal sid;
+        public decimal SID
+        {
+            get { return this.sid; }
+            set { this.sid = value; }
+        }
         ///<summary>
         /// CLOB类型数据
         ///</summary>
