@@ -158,6 +158,7 @@ namespace PELVETRO.Tests
             org.ContactPersonSid = 7;
             Assert.Equal(1, bl.Update(org));
             Assert.Equal("0551-2", bl.GetOrgBySid(a).TEL);
+            Assert.Equal(7m, bl.GetOrgBySid(a).ContactPersonSid);
             Assert.Null(bl.GetOrgBySid(-1));
         }
 

@@ -228,8 +228,9 @@ namespace PELVETRO.DAL.Manager
             org.EMAIL = ds.Tables[0].Rows[0]["EMAIL"].ToString();
             org.FAX = ds.Tables[0].Rows[0]["FAX"].ToString();
             org.MOBILE = ds.Tables[0].Rows[0]["MOBILE"].ToString();
-            // CONTACT_PERSON_SID and SORT_ID are not copied into the model. An Org read here and
-            // passed to Update writes back whatever ContactPersonSid the model then holds.
+            // SORT_ID is not copied into the model. CONTACT_PERSON_SID is read so that an Org read
+            // here and passed to Update writes back the stored ContactPersonSid.
+            org.ContactPersonSid = PELVETRO.Common.StringUtil.Convert2Decimal(ds.Tables[0].Rows[0]["CONTACT_PERSON_SID"].ToString());
             org.ManageDep = ds.Tables[0].Rows[0]["MANAGE_DEP"].ToString();
             
             return org;
