@@ -291,6 +291,25 @@ namespace PELVETRO.Tests
         }
 
         [Fact]
+        public void SubscribedTopTenAreTheNewestArticles()
+        {
+            PELVETRO.BLL.Content.CategoryBL categories = new PELVETRO.BLL.Content.CategoryBL();
+            PELVETRO.BLL.Content.ArticleBL articles = new PELVETRO.BLL.Content.ArticleBL();
+            decimal cid = categories.GetPK();
+            categories.Add(new PELVETRO.Model.Content.Category { CID = cid, ParentCid = 0, ColumnName = "订阅", ColumnEnglishName = U("sub") });
+            decimal[] fids = Enumerable.Range(1, 11).Select(hour =>
+            {
+                PELVETRO.Model.Content.Article a = new PELVETRO.Model.Content.Article { FID = articles.GetPK(), CID = cid, SUBJECT = "资讯" + hour, CONTENT = "body", TOPS = "0", ORDERS = "0", COMMEND = "0", PubDatetime = DateTime.Today.AddHours(hour) };
+                articles.AddExtArticle(a);
+                return a.FID;
+            }).ToArray();
+            SubCategoryBL bl = new SubCategoryBL();
+            decimal user = NewUserSid();
+            bl.AddUserSubCategory(user, new[] { cid.ToString() }, DateTime.Today, DateTime.Today.AddDays(1));
+            Assert.Equal(fids.Skip(1).Reverse(), bl.GetArticalTop10(user).Tables[0].Rows.Cast<DataRow>().Select(r => (decimal)r["FID"]));
+        }
+
+        [Fact]
         public void MLTypesAddListUpdateDelete()
         {
             MLTypeDA da = new MLTypeDA();

@@ -26,17 +26,17 @@ namespace PELVETRO.DAL.Manager
                                                        " where SID=@sid";
 
         /// <summary>
-        /// rownum is assigned in the inner query after the order by, so the outer filter r &lt;= 10
+        /// rownum is assigned in the outer query after the inner order by, so the filter rownum &lt;= 10
         /// keeps the ten newest matching articles. Filtering on rownum in the same query level as
         /// the order by would instead keep ten arbitrary rows.
         /// </summary>
-        private const string GET_ARTICAL_BY_USER_SID_TOP10 = "select * from (select  rownum r, a.fid,a.subject,to_char( a.pub_datetime,'YYYY-MM-DD') as  pub_datetime from \r\n"+
+        private const string GET_ARTICAL_BY_USER_SID_TOP10 = "select rownum r, aaaa.* from (select  a.fid,a.subject,to_char( a.pub_datetime,'YYYY-MM-DD') as  pub_datetime from \r\n"+
                                                              "            t_cms_article a,\r\n"+
                                                              "            t_cms_category b,\r\n"+
                                                              "            t_ext_sub_category c\r\n"+
                                                              "            where a.cid = b.cid and\r\n"+
                                                              "            b.cid = c.category_sid and c.user_sid=@user_sid  and a.pub_datetime >= c.start_date and a.pub_datetime <= c.end_date\r\n"+
-                                                             "            order by a.pub_datetime desc) aaaa where aaaa.r <= 10";
+                                                             "            order by a.pub_datetime desc) aaaa where rownum <= 10";
 
         /// <summary>
         /// Unlimited version of the top-10 query. It also returns content. The rownum in its select
