@@ -245,6 +245,8 @@ namespace PELVETRO.Tests
             Assert.Null(bl.GETALLTUnit_name(-1));
             Assert.Equal(manager, bl.getunit_manager(t));
             Assert.Equal(0, bl.getunit_manager(-1));
+            ProjDb.Exec("update t_sys_org set contact_person_sid=null where org_sid=" + s);
+            Assert.Equal(0, bl.getunit_manager(s));
             Assert.Contains(s, ProjDb.Ids(unitBL.GetAllunitinfo(), "org_sid"));
             Assert.Equal(top, bl.get_unitname(inSub));
             Assert.Null(bl.get_unitname(-1));

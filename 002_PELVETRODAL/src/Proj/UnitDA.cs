@@ -74,7 +74,7 @@ namespace PELVETRO.DAL.Proj
             QueryParameterCollection querys = new QueryParameterCollection();
             querys.Add("orgsid", org_sid, DbType.VarNumeric);
             object result = this.dal.ExecuteScalar(GetUnit_Manager, querys);
-            int value = System.Convert.ToInt32(result);
+            int value = (result == DBNull.Value) ? 0 : System.Convert.ToInt32(result);
             return   value == 0 ? 0 : value;
         }
 	}
