@@ -29,10 +29,10 @@ namespace PELVETRO.DAL.Publish
         
         private const string sel_publish_all = "select PUBLISH_ID,TITLE,AUTHOR,PUBLISH_NAME,PUBLISH_YEAR,PUBLISH_NO,MYTHOS,SYNOPSIS,DOWNLOAD,RECORD_ID from T_Publish order by publish_year desc,publish_no desc";
         /// <summary>
-        /// rownum is applied before ORDER BY, so this returns any ROWNUMS rows sorted, not
-        /// necessarily the latest issues.
+        /// Rows are ordered in a subquery before rownum is applied, so this returns the
+        /// latest ROWNUMS issues.
         /// </summary>
-        private const string sel_publish_top = "select PUBLISH_ID,TITLE,AUTHOR,PUBLISH_NAME,PUBLISH_YEAR,PUBLISH_NO,MYTHOS,SYNOPSIS,DOWNLOAD,RECORD_ID from T_Publish where rownum<=@ROWNUMS  order by publish_year desc,publish_no desc";
+        private const string sel_publish_top = "select PUBLISH_ID,TITLE,AUTHOR,PUBLISH_NAME,PUBLISH_YEAR,PUBLISH_NO,MYTHOS,SYNOPSIS,DOWNLOAD,RECORD_ID from (select PUBLISH_ID,TITLE,AUTHOR,PUBLISH_NAME,PUBLISH_YEAR,PUBLISH_NO,MYTHOS,SYNOPSIS,DOWNLOAD,RECORD_ID from T_Publish order by publish_year desc,publish_no desc) where rownum<=@ROWNUMS";
         private const string sel_publish_all_qc = "select PUBLISH_ID,TITLE,AUTHOR,PUBLISH_NAME,PUBLISH_YEAR,PUBLISH_NO,MYTHOS,SYNOPSIS,DOWNLOAD,RECORD_ID from T_Publish where publish_name=@publish_name order by publish_year desc,publish_no desc";
         private const string project_idstr = "select SEQ_PUBLISH_ID.nextval from dual";
         private static readonly string[] searchable_columns = { "PUBLISH_ID", "TITLE", "AUTHOR", "PUBLISH_NAME", "PUBLISH_YEAR", "PUBLISH_NO", "MYTHOS", "SYNOPSIS", "DOWNLOAD", "RECORD_ID" };
