@@ -435,9 +435,8 @@ namespace PELVETRO.DAL.Result.Ext
             // unlimited query is sent with an empty collection.
             if ( tops > 0) {
                 param.Add("TOPS", tops, System.Data.DbType.VarNumeric);
-                // The rownum condition is evaluated in the WHERE clause, before Oracle applies the
-                // ORDER BY.
-                strSql = "select * from T_CG_APPLY where (RECOMMENDED_UNIT is not null) and rownum<=@TOPS  order by REGISTRATION_DATE desc ";
+                // The rownum condition is evaluated in the outer query, after the inner ORDER BY.
+                strSql = "select * from (select * from T_CG_APPLY where (RECOMMENDED_UNIT is not null) order by REGISTRATION_DATE desc) where rownum<=@TOPS ";
             } else {
                 strSql = "select * from T_CG_APPLY where (RECOMMENDED_UNIT is not null) order by REGISTRATION_DATE desc";
             }
