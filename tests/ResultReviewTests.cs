@@ -284,13 +284,15 @@ namespace PELVETRO.Tests
             Assert.Equal(1, bl.AddUserIdentificationApproval(i1));
             IdentificationApproval i2 = new IdentificationApproval { UPID = bl.GetPK(), SID = a.SID, ACCEPTID = accept, REPORTEDID = reported, REPORTEDTIME = DateTime.Today, APPROVALTIME = DateTime.Today, STATE = "t", OPINION = "可", IDENTICATION = 1 };
             Assert.Equal(1, bl.Add(i2));
+            IdentificationApproval i3 = new IdentificationApproval { UPID = bl.GetPK(), SID = a.SID, ACCEPTID = accept, REPORTEDID = reported, REPORTEDTIME = DateTime.Now, STATE = "t", IDENTICATION = 1 };
+            Assert.Equal(1, bl.Add(i3));
 
             Assert.True(bl.IsExitIdentificationApproval(a.SID, reported));
             Assert.False(bl.IsExitIdentificationApproval(a.SID, accept));
             Assert.Equal(i1.UPID, bl.GetIdentificationApprovalBySIDAndReportedID(a.SID, reported).UPID);
             Assert.Null(bl.GetIdentificationApprovalBySIDAndReportedID(a.SID, accept));
             DataSet round = bl.GetIdentificationApprovalBySIDAndNO(a.SID, 1);
-            Assert.Equal(new[] { i2.UPID }, ResultData.Col(round, "UPID"));
+            Assert.Equal(new[] { i2.UPID, i3.UPID }, ResultData.Col(round, "UPID"));
             Assert.StartsWith("部", round.Tables[0].Rows[0]["AcceptName"].ToString());
 
             IdentificationApproval back = bl.GetIdentificationApproval(i2.UPID);

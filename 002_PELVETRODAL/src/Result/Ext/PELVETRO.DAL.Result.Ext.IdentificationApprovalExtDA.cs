@@ -42,7 +42,7 @@ namespace PELVETRO.DAL.Result.Ext
         /// t_sys_org is left out of the result.
         /// </summary>
         const string GetIdentificationApprovalBySIDAndNO_sql = "select a.AcceptName,b.ReportName,c.* " +
-                        "from (select o.ORG_NAME as AcceptName ,s.ACCEPTID  from t_cg_jdsqsp s,t_sys_org o where s.ACCEPTID=o.ORG_SID and s.SID=@SID and s.IDENTICATION=@IDENTICATION) a,(select o.ORG_NAME as ReportName ,s.REPORTEDID  from t_cg_jdsqsp s,t_sys_org o where s.REPORTEDID=o.ORG_SID and s.SID=@SID and s.IDENTICATION=@IDENTICATION) b ,t_cg_jdsqsp c "+
+                        "from (select distinct o.ORG_NAME as AcceptName ,s.ACCEPTID  from t_cg_jdsqsp s,t_sys_org o where s.ACCEPTID=o.ORG_SID and s.SID=@SID and s.IDENTICATION=@IDENTICATION) a,(select distinct o.ORG_NAME as ReportName ,s.REPORTEDID  from t_cg_jdsqsp s,t_sys_org o where s.REPORTEDID=o.ORG_SID and s.SID=@SID and s.IDENTICATION=@IDENTICATION) b ,t_cg_jdsqsp c "+
                         "where a.ACCEPTID=c.ACCEPTID and b.REPORTEDID=c.REPORTEDID and c.SID=@SID and c.IDENTICATION=@IDENTICATION order by c.REPORTEDTIME";
 
         /// <summary>
