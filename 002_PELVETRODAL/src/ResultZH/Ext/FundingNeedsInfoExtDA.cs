@@ -27,16 +27,16 @@ namespace PELVETRO.DAL.ResultZH.Ext
             string SQL_SELECT = "select ZJID,ZJNAME,INFO_VALID,HITS,PUBTIME,CHECK_STATE,USERNAME,DOCKING_STATE FROM " +
                 "T_CGZH_ZJXQ WHERE CHECK_STATE=@CHECKSTATE ";
 
+            SQL_SELECT += " ORDER BY PUBTIME DESC ";
+
             // A topnum of zero or below leaves out the row limit and returns every matching row.
             if (topnum > 0)
             {
                 param.Add("TOPNUM", topnum, DbType.VarNumeric);
-                // Oracle applies rownum before ORDER BY, so the limit keeps the first topnum rows
-                // found, not the newest topnum by PUBTIME.
-                SQL_SELECT += " and rownum<=@TOPNUM";
+                // Oracle applies rownum before ORDER BY, so the limit is applied to the sorted
+                // subquery to keep the newest topnum rows by PUBTIME.
+                SQL_SELECT = "select * from (" + SQL_SELECT + ") where rownum<=@TOPNUM";
             }
-
-            SQL_SELECT += " ORDER BY PUBTIME DESC ";
 
             return dal.ExecuteDataset(SQL_SELECT, param);
         }
