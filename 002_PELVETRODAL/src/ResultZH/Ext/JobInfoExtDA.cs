@@ -29,9 +29,8 @@ namespace PELVETRO.DAL.ResultZH.Ext
             if (topnum > 0)
             {
                 col.Add("TOPNUM", topnum, DbType.VarNumeric);
-                // rownum is applied before ORDER BY, so with a limit Oracle picks any topnum
-                // matching rows and only then sorts them, not the newest topnum.
-                select += " and rownum<=@TOPNUM";
+                // rows are sorted in a subquery first, so rownum keeps the newest topnum.
+                select = "select * from (" + select + " ORDER BY REGDATE DESC) where rownum<=@TOPNUM";
             }
             select += " ORDER BY REGDATE DESC ";
             return dal.ExecuteDataset(select, col);
@@ -55,8 +54,8 @@ namespace PELVETRO.DAL.ResultZH.Ext
             if (topnum > 0)
             {
                 col.Add("TOPNUM", topnum, DbType.VarNumeric);
-                // As above, the rownum limit is taken before sorting by REGDATE.
-                select += " and rownum<=@TOPNUM";
+                // As above, the rownum limit is taken after sorting by REGDATE.
+                select = "select * from (" + select + " ORDER BY REGDATE DESC) where rownum<=@TOPNUM";
             }
             select += " ORDER BY REGDATE DESC ";
             return dal.ExecuteDataset(select, col);
