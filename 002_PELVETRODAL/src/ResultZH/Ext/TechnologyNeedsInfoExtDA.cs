@@ -27,9 +27,9 @@ namespace PELVETRO.DAL.ResultZH.Ext
             if (topnum > 0)
             {
                 param.Add("TOPNUM", topnum, DbType.VarNumeric);
-                // Oracle applies rownum before ORDER BY, so this keeps the first topnum rows
-                // found, sorted afterwards, not necessarily the newest topnum.
-                sqlstr += " and rownum<=@TOPNUM";
+                // Oracle applies rownum before ORDER BY, so the rows are sorted in a subquery
+                // first and rownum then keeps the newest topnum.
+                sqlstr = "select * from (" + sqlstr + " ORDER BY PUBTIME DESC) where rownum<=@TOPNUM";
             }
             sqlstr += " ORDER BY PUBTIME DESC ";
 
