@@ -144,6 +144,9 @@ namespace PELVETRO.Tests
             // Only items above MAXITEMID are waiting, and the plan is due while it has any.
             Assert.Equal(new[] { second }, Ids(plans.GetRssItemPublishByFeedid(feed), "ITEMID"));
             Assert.Contains(plan.ID, Ids(plans.GetPublishRssSite(), "ID"));
+            back.GATDATE = DateTime.Now.AddHours(-2);
+            Assert.Equal(1, plans.UpdateRssPublish(back));
+            Assert.Contains(plan.ID, Ids(plans.GetPublishRssSite(), "ID"));
             Assert.Equal(1, plans.UpdatePublishMaxItemid(plan.ID, second));
             Assert.Empty(Ids(plans.GetRssItemPublishByFeedid(feed), "ITEMID"));
             Assert.DoesNotContain(plan.ID, Ids(plans.GetPublishRssSite(), "ID"));

@@ -43,10 +43,10 @@ namespace PELVETRO.DAL.RssFeed.Ext
             try
             {
                 QueryParameterCollection _params = new QueryParameterCollection();
-                // Picks feeds that have items newer than MAXITEMID. Because of the ×24×60×60×60
-                // factor, one day scores 5,184,000, so the threshold of 3,600,000 is passed after
-                // about 16.7 hours.
-                string sql = "select distinct P.* from T_RSS_PUBLISH P,T_RSS_ITEM I where P.MAXITEMID<I.ITEMID and P.FEEDID=I.FEEDID and (sysdate - P.GATDATE)*24*60*60*60 > " + 3600000;
+                // Picks feeds that have items newer than MAXITEMID. The ×24×60×60×1000 factor
+                // turns the day difference into milliseconds, so the threshold of 3,600,000 is
+                // passed after one hour.
+                string sql = "select distinct P.* from T_RSS_PUBLISH P,T_RSS_ITEM I where P.MAXITEMID<I.ITEMID and P.FEEDID=I.FEEDID and (sysdate - P.GATDATE)*24*60*60*1000 > " + 3600000;
                 return dal.ExecuteDataset(sql);
             }
             catch (Exception e)
