@@ -138,13 +138,14 @@ namespace PELVETRO.DAL.TeckBasic
                                  where a.unit_belong_to = b.org_sid order by SORT_ID";
 
         private const string GET_ORG_SHARE_EQU_COUNT = @"select *
-                                  from (select rownum row_number, a.*, b.*
+                                  from (select rownum row_number, t.*
+                                          from (select a.*, b.*
                                           from (select count(*) cnt, unit_belong_to
                                                   from t_jc_equipment
                                                  group by unit_belong_to) a,
                                                t_sys_org b
                                          where a.unit_belong_to = b.org_sid
-                                         order by a.cnt desc)
+                                         order by a.cnt desc) t)
                                  where row_number <= ";
 
         public DataSet GetAllShareEuipmentOrg()
