@@ -172,6 +172,8 @@ namespace PELVETRO.Tests
             Assert.Equal("内容", row["PROJECT_CONTENT"]);
             Assert.Equal("效益", row["PROJECT_BENEFIT"]);
             Assert.Null(bl.GETTXmIntroduce(id, "1;drop table x"));
+            Assert.Equal(1, new PELVETRO.DAL.xm_introduceDA().Update(id, "PROJECT_BENEFIT", "改"));
+            Assert.Equal("改", bl.GETTXmIntroduce(id, "PROJECT_BENEFIT")["PROJECT_BENEFIT"]);
             Assert.Equal(1, bl.delete_xmin(id));
             Assert.Null(bl.GETTXmIntroduce(id, "PROJECT_CONTENT"));
         }

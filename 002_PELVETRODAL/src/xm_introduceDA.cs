@@ -22,7 +22,7 @@ namespace PELVETRO.DAL
                                                 " (PROJECT_ID) " +
                                                 " values (@ProjectId)";
 
-        private const string UPDATE_TXmIntroduce = "update T_XM_INTRODUCE set @zdm=@zdz " +
+        private const string UPDATE_TXmIntroduce = "update T_XM_INTRODUCE set {0}=@zdz " +
                                                  " WHERE PROJECT_ID=@ProjectId";
 
         private const string DELETE_TXmIntroduce = "delete from  T_XM_INTRODUCE  where PROJECT_ID=@ProjectId";
@@ -58,7 +58,10 @@ namespace PELVETRO.DAL
             param.Add("zdm", zdm, DbType.AnsiString);
             param.Add("zdz", zdz, DbType.AnsiString);
 
-            return dal.ExecuteNonQuery(UPDATE_TXmIntroduce, param);
+            // zdm names the column, so it must be exactly one word before it is placed into the text.
+            if (!Regex.IsMatch(zdm, @"^\s*\w+\s*$"))
+                return -1;
+            return dal.ExecuteNonQuery(string.Format(UPDATE_TXmIntroduce, zdm.Trim()), param);
         }
 
         /// <summary>
