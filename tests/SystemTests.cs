@@ -8,7 +8,7 @@ using Xunit;
 
 namespace PELVETRO.Tests
 {
-    /// <summary>Users, roles, organisations, modules and the other system records (issue 5).</summary>
+    /// <summary>Users, roles, organisations, modules and the other system records.</summary>
     public class SystemTests
     {
         static string U(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 10); }
