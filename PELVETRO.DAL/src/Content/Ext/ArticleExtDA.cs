@@ -146,27 +146,13 @@ namespace PELVETRO.DAL.Content.Ext
             {
                 SID = rp(SID);
                 // Each comma-separated id gets its own parameter, so "1,2" matches either id.
-                string[] sids = SID.Split(',');
-                string sidPlaceholders = "";
-                for (int i = 0; i < sids.Length; i++)
-                {
-                    parameters.Add("SID" + i, sids[i].Trim(), System.Data.DbType.AnsiString);
-                    sidPlaceholders = sidPlaceholders + (i > 0 ? "," : "") + "@SID" + i;
-                }
-                sql = sql + " and F.SID in (" + sidPlaceholders + ") ";
+                sql = sql + " and F.SID in (" + InList(parameters, "SID", SID) + ") ";
             }
 
             if (!string.IsNullOrEmpty(CID) && !CID.Trim().Equals("0"))
             {
                 CID = rp(CID);
-                string[] cids = CID.Split(',');
-                string cidPlaceholders = "";
-                for (int i = 0; i < cids.Length; i++)
-                {
-                    parameters.Add("CID" + i, cids[i].Trim(), System.Data.DbType.AnsiString);
-                    cidPlaceholders = cidPlaceholders + (i > 0 ? "," : "") + "@CID" + i;
-                }
-                sql = sql + " and F.CID in (" + cidPlaceholders + ") ";
+                sql = sql + " and F.CID in (" + InList(parameters, "CID", CID) + ") ";
             }
 
             if (!string.IsNullOrEmpty(columnEnglishName) && !columnEnglishName.Trim().Equals(""))
@@ -265,6 +251,22 @@ namespace PELVETRO.DAL.Content.Ext
                 }
             }
             return this.dal.ExecuteDataset(sql, parameters);
+        }
+
+        /// <summary>
+        /// Binds each comma-separated value of list as its own parameter (name0, name1, ...) and
+        /// returns their placeholders for an IN (...) list.
+        /// </summary>
+        private static string InList(QueryParameterCollection parameters, string name, string list)
+        {
+            string[] values = list.Split(',');
+            string placeholders = "";
+            for (int i = 0; i < values.Length; i++)
+            {
+                parameters.Add(name + i, values[i].Trim(), System.Data.DbType.AnsiString);
+                placeholders = placeholders + (i > 0 ? "," : "") + "@" + name + i;
+            }
+            return placeholders;
         }
 
         //防SQL注入处理字符串
