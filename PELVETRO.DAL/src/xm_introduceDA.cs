@@ -55,7 +55,6 @@ namespace PELVETRO.DAL
         {
             QueryParameterCollection param = new QueryParameterCollection();
             param.Add("ProjectId", ProjectId, DbType.VarNumeric);
-            param.Add("zdm", zdm, DbType.AnsiString);
             param.Add("zdz", zdz, DbType.AnsiString);
 
             // zdm names the column, so it must be exactly one word before it is placed into the text.
