@@ -25,14 +25,14 @@ namespace PELVETRO.DAL.ResultZH.Ext
             select += @"EDUCATION,FOREIGNL,FOREIGNLP,WORKAGE,WANTWORKIN,HOPESALARY,MONTHLYREQUEST,";
             select += @"APPLYPOSITIONS,SPECIFICPOSITIONS,NATUREWORK,REGDATE,CHECKSTATE,HITS,";
             select += @"COMMENTS from t_cgzh_jobinfo where CHECKSTATE='1' and iinfotype=@INFOTYPE ";
+            select += " ORDER BY REGDATE DESC ";
             // A topnum of 0 or below means no row limit.
             if (topnum > 0)
             {
                 col.Add("TOPNUM", topnum, DbType.VarNumeric);
                 // rows are sorted in a subquery first, so rownum keeps the newest topnum.
-                select = "select * from (" + select + " ORDER BY REGDATE DESC) where rownum<=@TOPNUM";
+                select = "select * from (" + select + ") where rownum<=@TOPNUM";
             }
-            select += " ORDER BY REGDATE DESC ";
             return dal.ExecuteDataset(select, col);
         }
 
@@ -51,13 +51,13 @@ namespace PELVETRO.DAL.ResultZH.Ext
             // COMMENTS=1 marks a recommended listing; like the query above it also requires
             // CHECKSTATE '1'.
             select += @"COMMENTS from t_cgzh_jobinfo where CHECKSTATE='1' and COMMENTS=1 ";
+            select += " ORDER BY REGDATE DESC ";
             if (topnum > 0)
             {
                 col.Add("TOPNUM", topnum, DbType.VarNumeric);
                 // As above, the rownum limit is taken after sorting by REGDATE.
-                select = "select * from (" + select + " ORDER BY REGDATE DESC) where rownum<=@TOPNUM";
+                select = "select * from (" + select + ") where rownum<=@TOPNUM";
             }
-            select += " ORDER BY REGDATE DESC ";
             return dal.ExecuteDataset(select, col);
         }
         /// <summary>

@@ -23,15 +23,15 @@ namespace PELVETRO.DAL.ResultZH.Ext
             QueryParameterCollection param = new QueryParameterCollection();
             param.Add("CHECKSTATE", checkstate, DbType.AnsiString);
             string sqlstr = "select JSID,JSNAME,TECHICAL,INFO_VALID,HITS,PUBTIME,CHECK_STATE,USERNAME,DOCKING_STATE FROM T_CGZH_JSXQ WHERE CHECK_STATE=@CHECKSTATE ";
+            sqlstr += " ORDER BY PUBTIME DESC ";
             // A topnum of 0 or less returns every matching row.
             if (topnum > 0)
             {
                 param.Add("TOPNUM", topnum, DbType.VarNumeric);
                 // Oracle applies rownum before ORDER BY, so the rows are sorted in a subquery
                 // first and rownum then keeps the newest topnum.
-                sqlstr = "select * from (" + sqlstr + " ORDER BY PUBTIME DESC) where rownum<=@TOPNUM";
+                sqlstr = "select * from (" + sqlstr + ") where rownum<=@TOPNUM";
             }
-            sqlstr += " ORDER BY PUBTIME DESC ";
 
             return dal.ExecuteDataset(sqlstr, param);
         }
