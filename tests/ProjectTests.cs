@@ -125,6 +125,11 @@ namespace PELVETRO.Tests
             Assert.Equal(prefix.Length + 3, code.Length);
             ProjDb.Exec("insert into t_xm_project (project_id,project_code) values (" + bl.getProject_id() + ",'" + code + "')");
             Assert.NotEqual(code, bl.GetxmbhBL(unit, typeName));
+            // From the year's thousandth code on, the sequence part has four digits.
+            int have = Convert.ToInt32(ProjDb.Scalar("select count(*) from t_xm_project where project_code like '" + DateTime.Now.Year + "%'"));
+            ProjDb.Exec("insert into t_xm_project (project_id,project_code) select -seq,concat('" + DateTime.Now.Year + "z',seq) from seq_1_to_" + Math.Max(1, 999 - have));
+            try { Assert.Equal(prefix.Length + 4, bl.GetxmbhBL(unit, typeName).Length); }
+            finally { ProjDb.Exec("delete from t_xm_project where project_id < 0"); }
             Assert.Throws<IndexOutOfRangeException>(() => bl.GetxmbhBL(ProjDb.Tag("无"), typeName));
 
             int first = bl.getProject_id();

@@ -1135,7 +1135,7 @@ namespace PELVETRO.DAL.Proj
 
             // Builds the next free project code: the four-digit current year, then the type
             // number, then the unit code padded to three digits, then a sequence number padded to
-            // three digits. Example: type number "1", unit code "7" and a sequence of 12 give the
+            // three digits (longer from 1000 on). Example: type number "1", unit code "7" and a sequence of 12 give the
             // year followed by "1", "007" and "012". The sequence starts at one more than the
             // number of codes that already begin with this year. It is raised by one until no row
             // holds the built code.
@@ -1148,7 +1148,7 @@ namespace PELVETRO.DAL.Proj
                     xuhao1 = "00" + xuhao;
                 if (xuhao.Length == 2)
                     xuhao1 = "0" + xuhao;
-                if (xuhao.Length == 3)
+                if (xuhao.Length >= 3)
                     xuhao1 = xuhao;
                 // This padding runs on every pass but only changes dwt on the first one, because
                 // after that it is already three characters long.
