@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using PELVETRO.BLL.Proj;
@@ -49,6 +50,12 @@ namespace PELVETRO.Tests
             DataRow list = bl.XMPSLIST(project).Tables[0].Rows[0];
             Assert.Equal(sid, Convert.ToInt32(list["COMMITTEE_SID"]));
             Assert.Equal("函评", list["EVALUATION_TYPE"]);
+            int second = Expert(ProjDb.Tag("e"), "专家乙");
+            new T_CG_EXPERT_REVIEWBL().Add(new ReviewModel { CommitteeSid = sid, ProjectId = project, USERID = second.ToString() });
+            // Each row names the expert of its own review, in the list of one project and of all.
+            Func<IEnumerable<DataRow>, int, string> names = (rows, column) => string.Join(",", rows.Select(r => Convert.ToString(r[column])).OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal("专家乙,专家甲", names(bl.XMPSLIST(project).Tables[0].Rows.Cast<DataRow>(), 1));
+            Assert.Equal("专家乙,专家甲", names(bl.XMPSLIST(0).Tables[0].Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r[0]) == sid), 2));
 
             Assert.Equal(1, bl.delete_expert(sid));
             Assert.Null(ExpertCommitBL.GetExpertinfo(sid));

@@ -32,10 +32,10 @@ namespace PELVETRO.DAL.Proj
         private const string expert_idstr = "select seq_EXPERTCOMMITTEE_id.nextval from dual";
 
         /// <summary>
-        /// The expert name comes from a scalar subquery. It must give at most one name per row, or
-        /// Oracle raises an error for the whole query.
+        /// The expert name is that of the row's review (c), whose USERID holds the expert apply
+        /// row's SID, so each row gets one name.
         /// </summary>
-        private const string xmpssql = "select a.PROJECT_NAME,(select EXPERT_NAME from T_XM_EXPERT_APPLY where USERID in (select USERID from T_XM_EXPERT_REVIEW where COMMITTEE_SID=b.COMMITTEE_SID)),b.COMMITTEE_SID,b.EVALUATION_TYPE,b.EVALUATING_TIME,b.EVALUATING_OPINION,b.EVALUATION_SCORE from T_XM_PROJECT a,T_XM_COMMITTEE b,T_XM_EXPERT_REVIEW c where a.PROJECT_ID=b.PROJECT_ID and a.PROJECT_ID=c.PROJECT_ID and a.PROJECT_ID=@projid"; //项目的评审全表 
+        private const string xmpssql = "select a.PROJECT_NAME,(select EXPERT_NAME from T_XM_EXPERT_APPLY where SID=c.USERID),b.COMMITTEE_SID,b.EVALUATION_TYPE,b.EVALUATING_TIME,b.EVALUATING_OPINION,b.EVALUATION_SCORE from T_XM_PROJECT a,T_XM_COMMITTEE b,T_XM_EXPERT_REVIEW c where a.PROJECT_ID=b.PROJECT_ID and a.PROJECT_ID=c.PROJECT_ID and a.PROJECT_ID=@projid"; //项目的评审全表 
         private const string xmzpssql = "select * from T_XM_COMMITTEE where COMMITTEE_SID=@commid";   //项目的评审空间关系表
         /// <summary>
         /// 项目的评审的专家评审表
@@ -63,7 +63,7 @@ namespace PELVETRO.DAL.Proj
                 return ds;
             }
             else
-                return dal.ExecuteDataset("select b.COMMITTEE_SID,a.PROJECT_NAME,(select EXPERT_NAME from T_XM_EXPERT_APPLY where USERID in (select d.USERID from T_XM_EXPERT_REVIEW d,T_XM_COMMITTEE  e  where d.COMMITTEE_SID=e.COMMITTEE_SID)),b.COMMITTEE_SID,b.EVALUATION_TYPE,b.EVALUATING_TIME,b.EVALUATING_OPINION,b.EVALUATION_SCORE  from T_XM_PROJECT a,T_XM_COMMITTEE b,T_XM_EXPERT_REVIEW c where a.PROJECT_ID=b.PROJECT_ID and a.PROJECT_ID=c.PROJECT_ID");
+                return dal.ExecuteDataset("select b.COMMITTEE_SID,a.PROJECT_NAME,(select EXPERT_NAME from T_XM_EXPERT_APPLY where SID=c.USERID),b.COMMITTEE_SID,b.EVALUATION_TYPE,b.EVALUATING_TIME,b.EVALUATING_OPINION,b.EVALUATION_SCORE  from T_XM_PROJECT a,T_XM_COMMITTEE b,T_XM_EXPERT_REVIEW c where a.PROJECT_ID=b.PROJECT_ID and a.PROJECT_ID=c.PROJECT_ID");
         }
         /// <summary>
         /// 评委会新增
