@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using HFFramework.Data;
 using PELVETRO.BLL.Science;
 using PELVETRO.BLL.TeckBasic;
@@ -77,6 +78,11 @@ namespace PELVETRO.Tests
                 Assert.Equal(1, bl.ADDSCIENCEDATA(new datainfo_mod { PROJECT_NAME = n, PROJECT_DATE = DateTime.Today, PROJECT_UPDATE = DateTime.Today, PROJECT_DEPARTMENT = "lab" }));
             int second = bl.get_n();
             Assert.Equal(name + "b", bl.GETSCIENCEDATA(second)["PROJECT_NAME"]);
+            // An add by another request, on its own thread, leaves this one's id as it was.
+            Thread other = new Thread(() => new datainfo_bll().ADDSCIENCEDATA(new datainfo_mod { PROJECT_NAME = Unique("other"), PROJECT_DATE = DateTime.Today, PROJECT_UPDATE = DateTime.Today }));
+            other.Start();
+            other.Join();
+            Assert.Equal(second, bl.get_n());
             Assert.Equal("1", bl.checkname(name)[0].ToString());
             Assert.Null(bl.GETSCIENCEDATA(-1));
             Assert.Single(Rows(bl.GETALLSCIENCEDATA(), "PROJECT_ID", second));

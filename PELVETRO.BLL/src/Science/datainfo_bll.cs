@@ -56,7 +56,7 @@ namespace PELVETRO.BLL.Science
             return ret;
         }
         /// <summary>
-        /// The id that the last ADDSCIENCEDATA drew, kept by datainfo_dal for every instance.
+        /// The id that the last ADDSCIENCEDATA on this thread drew, kept by datainfo_dal.
         /// </summary>
         public int get_n()
         {

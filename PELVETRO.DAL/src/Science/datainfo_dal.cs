@@ -39,6 +39,7 @@ namespace PELVETRO.DAL.Science
         #endregion
         #region 验证数据是否重复
         // backid
+        [ThreadStatic]
         public static int n;
 
         /// <summary>
@@ -161,9 +162,9 @@ namespace PELVETRO.DAL.Science
         /// <returns></returns>
         public int ADDSCIENCEDATA(datainfo_mod trm)
         {
-            // The ID is drawn in a separate round trip before the insert and kept in static n so
-            // that get_n can report it afterwards. The sequence value is consumed even if the
-            // insert then fails.
+            // The ID is drawn in a separate round trip before the insert and kept in n, one for
+            // each thread (so for each request), so that get_n can report it afterwards. The
+            // sequence value is consumed even if the insert then fails.
             n = getExpert_id();
             QueryParameterCollection _paramsall = new QueryParameterCollection();
             _paramsall.Add("PROJECT_ID", n, DbType.Decimal);
@@ -187,7 +188,7 @@ namespace PELVETRO.DAL.Science
         /// <returns></returns>
         public int get_n()
         {
-            // Gives the last ID drawn by ADDSCIENCEDATA through any instance in this process, or 0
+            // Gives the last ID drawn by ADDSCIENCEDATA on this thread, through any instance, or 0
             // before the first add.
             return n;
         }
