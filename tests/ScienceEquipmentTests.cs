@@ -158,6 +158,9 @@ namespace PELVETRO.Tests
             back.EveryHourFee = 12.5m;
             Assert.Equal(1, Bl.Update(back));
             Assert.Equal(12.5m, Bl.GetEquipmentBySID(e.SID).EveryHourFee);
+            // A record with no bought date, price or fee still loads; those read as empty.
+            Db.ExecuteNonQuery("update T_JC_EQUIPMENT set BOUGHT_DATE=null,PURCHASE_PRICE=null,EVERY_HOUR_FEE=null where SID=" + e.SID);
+            Assert.Equal(0m, Bl.GetEquipmentBySID(e.SID).PurchasePrice);
             Assert.Equal(1, Bl.UpdateHitRate(e.SID));
 
             string dir = Path.Combine(Path.GetTempPath(), Unique("pics")) + Path.DirectorySeparatorChar;
