@@ -424,6 +424,7 @@ namespace PELVETRO.Tests
             Questions back = bl.GetQuestions(a.QID);
             Assert.Equal("问", back.CONTENT);
             back.TITLE = "edited";
+            back.COMMEND = 1;
             Assert.Equal(1, bl.UpdateQuestions(back));
             Assert.Equal("edited", bl.GetQuestions(a.QID).TITLE);
             Assert.Contains(a.QID, Ids(QuestionsBL.GetAllQuestionss(), "QID"));
@@ -431,6 +432,11 @@ namespace PELVETRO.Tests
             Assert.Equal(new[] { pinned.QID, a.QID }, Ids(bl.GetQuestionsByCID(c.CID), "QID"));
             Assert.Equal(new[] { pinned.QID }, Ids(bl.GetQuestionsByCID(c.CID, 1), "QID"));
             Assert.Equal(new[] { pinned.QID, a.QID }, Ids(bl.GetQuestionsList("0", c.CID.ToString(), 0, null, null, null), "QID"));
+            // The list keeps to its section, count and flags.
+            Assert.Empty(Ids(bl.GetQuestionsList((c.SECTIONID + 1).ToString(), c.CID.ToString(), 0, null, null, null), "QID"));
+            Assert.Equal(new[] { pinned.QID }, Ids(bl.GetQuestionsList("0", c.CID.ToString(), 1, null, null, null), "QID"));
+            Assert.Equal(new[] { a.QID }, Ids(bl.GetQuestionsList("0", c.CID.ToString(), 0, "1", null, "TITLE"), "QID"));
+            Assert.Equal(new[] { pinned.QID }, Ids(bl.GetQuestionsList("0", c.CID.ToString(), 0, null, "1", null), "QID"));
             Assert.Equal(new[] { a.QID }, Ids(bl.GetQuestionsByCIDAndState(c.CID, 0), "QID"));
             Assert.Equal(new[] { unchecked_.QID }, Ids(bl.GetQuestionsByCIDAndChecked(c.CID, "false"), "QID"));
 

@@ -168,7 +168,7 @@ namespace PELVETRO.BLL.Advice{
 		/// </summary>
 		/// <param name="sectionId">栏目ID</param>
 		/// <param name="cID">专家ID</param>
-		/// <param name="topNum">第几个开始</param>
+		/// <param name="topNum">问题个数（0表示全部）</param>
 		/// <param name="isCommend">是否推荐</param>
 		/// <param name="isTops">是否置顶</param>
 		/// <param name="orders">排序方法</param>
@@ -176,7 +176,7 @@ namespace PELVETRO.BLL.Advice{
 		public DataSet GetQuestionsList(string sectionId, string cID, decimal topNum, string isCommend,string isTops, string orders)
 		{
 			QuestionsExtDA _questionsExtDA = new QuestionsExtDA();
-			return _questionsExtDA.GetQuestionsByCID(decimal.Parse(cID));
+			return _questionsExtDA.GetQuestionsList(sectionId, decimal.Parse(cID), topNum, isCommend, isTops, orders);
 		}
 		
 

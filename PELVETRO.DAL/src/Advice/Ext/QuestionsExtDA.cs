@@ -208,5 +208,48 @@ namespace PELVETRO.DAL.Advice.Ext
 
             return dal.ExecuteDataset(sql, param);
         }
+
+        /// <summary>
+        /// 根据栏目、梯队获得审核过的咨询问题
+        /// </summary>
+        public DataSet GetQuestionsList(string sectionId, decimal CID, decimal topNum, string isCommend, string isTops, string orders)
+        {
+            QueryParameterCollection param = new QueryParameterCollection();
+            string sql = "select * from T_ZX_QUESTION where CHECKED='true'";
+
+            // A null, empty or "0" section and a CID of zero or below add no filter; a section
+            // keeps the questions of its tiers.
+            if (!string.IsNullOrEmpty(sectionId) && !sectionId.Trim().Equals("0"))
+            {
+                param.Add("SECTIONID", sectionId.Trim(), DbType.AnsiString);
+                sql += " and CID in (select CID from T_ZX_CLASS where SECTIONID=@SECTIONID)";
+            }
+            if (CID > 0)
+            {
+                param.Add("CID", CID, DbType.VarNumeric);
+                sql += " and CID=@CID";
+            }
+            if (!string.IsNullOrEmpty(isCommend) && isCommend.Trim().Equals("1"))
+            {
+                sql += " and COMMEND=1";
+            }
+            if (!string.IsNullOrEmpty(isTops) && isTops.Trim().Equals("1"))
+            {
+                sql += " and TOPS=1";
+            }
+
+            // Pinned questions come first and newer ones last; a caller's orders, with only word
+            // characters, spaces, commas and dots kept, sort between them.
+            string order = System.Text.RegularExpressions.Regex.Replace(orders ?? "", @"[^\w\s,\.]", "").Trim();
+            sql += " order by TOPS desc," + (order.Length > 0 ? order + "," : "") + "QID desc";
+
+            // topNum 0 returns every match.
+            if (topNum > 0)
+            {
+                param.Add("TOPNUM", topNum, DbType.VarNumeric);
+                sql = "select * from (" + sql + ") where rownum<=@TOPNUM";
+            }
+            return dal.ExecuteDataset(sql, param);
+        }
     }
 }
