@@ -1135,10 +1135,10 @@ namespace PELVETRO.DAL.Proj
 
             // Builds the next free project code: the four-digit current year, then the type
             // number, then the unit code padded to three digits, then a sequence number padded to
-            // three digits (longer from 1000 on). Example: type number "1", unit code "7" and a sequence of 12 give the
-            // year followed by "1", "007" and "012". The sequence starts at one more than the
-            // number of codes that already begin with this year. It is raised by one until no row
-            // holds the built code.
+            // three digits (longer from 1000 on). Example: type number "1", unit code "7" and a
+            // sequence of 12 give the year followed by "1", "007" and "012". The sequence starts at
+            // one more than the number of codes that already begin with this year. It is raised by
+            // one until no row holds the built code.
             while (true)
             {
 
